@@ -28,12 +28,13 @@ namespace ixsaFen
 
         public enum FactorKind
         {
-            StrikeFactor, PriceFactor, DisplayFactor, AccountsFactor, PriceTickUnderFive, PriceTickNormal 
+            StrikeFactor, PriceFactor, DisplayFactor, AccountsFactor, PriceTickUnderFive, PriceTickNormal,
+            LESS_THAN_5 = PriceTickUnderFive, MORE_THAN_5 = PriceTickNormal, ListPrice = PriceFactor, Price = AccountsFactor, SettlementPrice = AccountsFactor
         }
 
         public enum SpreadKind
         {
-            PriceSpread, TimeSpread, Straddles, Strangles, Reversals 
+            PriceSpread, TimeSpread, Straddles, Strangles, Reversals, No = PriceSpread
         }
 
         /// <summary>
@@ -2787,8 +2788,8 @@ namespace ixsaFen
                     }
                 }
                 cbo.DataSource = DataSourceList;
-                cbo.ValueMember = GenericList<string, string>.value;
-                cbo.DisplayMember = GenericList<string, string>.text;
+                cbo.ValueMember = "value";
+                cbo.DisplayMember = "text";
             }
             catch (Exception e)
             {

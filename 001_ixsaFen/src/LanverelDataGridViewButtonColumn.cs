@@ -13,6 +13,13 @@ namespace ixsaFen
     }
 
     /// <summary>
+    /// The button cell that LanverelDataGridViewButtonColumn creates its cells from.
+    /// </summary>
+    public class LanverelDataGridViewButtonCell : DataGridViewButtonCell
+    {
+    }
+
+    /// <summary>
     /// Column header drawn as a push button that raises an event when clicked.
     /// </summary>
     public class LanverelDataGridViewHeaderButton : DataGridViewColumnHeaderCell

@@ -62,7 +62,7 @@ namespace ixsaFen
         /// </summary>
         public static ArrayList DDSCExchangeList = new ArrayList(new object[] {  "SIMEX", "HKFE" ,"CME", "CBOT", "EUREX", "NYBOT", 
                                                     "ICE_EU", "TOCOM", "OSE", "ENXT", "CFE", "ICE_SG", "KRX", "TFEX",  
-                                                    "LME", "COMEX", "NYMEX", "CSCE", "IPE", "NYCE", "ICE_US" });
+                                                    "LME", "COMEX", "NYMEX", "CSCE", "IPE", "NYCE", "ICE_US", "ICE", "JPX" });
         #endregion
 
         #region ShowForeignCommodity : 判斷是否顯示海外市場商品

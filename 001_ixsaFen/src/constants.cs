@@ -6,9 +6,27 @@ using Package;
 
 namespace ixsaFen
 {
-    public enum ServerEnum {Trade, Quote}
-    public enum OrderModeEnum { OA_StopProfit, OA_StopLoss, OA_Normal, OA_OCO, OA_Special, OA_HotKeyStopPL, OA_MITtoStopOCO }
-    public enum BestTypeEnum {Bid, Ask}
+    public enum ServerEnum {Trade, Quote, server_trade = Trade}
+    public enum OrderModeEnum { OA_StopProfit, OA_StopLoss, OA_Normal, OA_OCO, OA_Special, OA_HotKeyStopPL, OA_MITtoStopOCO,
+        StopProfit = OA_StopProfit, StopLoss = OA_StopLoss, None = OA_Normal, TwoShot = OA_MITtoStopOCO }
+    // BESTBID/BESTASK share the values of Bid/Ask; this order keeps ToString() at "Bid"/"Ask".
+    public enum BestTypeEnum {BESTBID = 0, Bid = 0, Ask = 1, BESTASK = 1}
+
+    /// <summary>
+    /// Each value is the index of the same-named exchange in Variables.DDSCExchangeList.
+    /// </summary>
+    public enum e_DDSCExchange { SIMEX, HKFE, CME, CBOT, EUREX, NYBOT, ICE_EU, TOCOM, OSE, ENXT, CFE, ICE_SG, KRX, TFEX,
+        LME, COMEX, NYMEX, CSCE, IPE, NYCE, ICE_US, ICE, JPX }
+
+    /// <summary>
+    /// Month filters of clsOption.GetComym2 for the second leg of a time spread: Default lists the
+    /// months after the first leg's, Weekly also the first leg's own month (another weekly series).
+    /// </summary>
+    public static class Weeklys
+    {
+        public const int Default = 0;
+        public const int Weekly = 3;
+    }
 
     /// <summary>
     /// Carries one trade with its match price, quantity and cumulative and total quantities.

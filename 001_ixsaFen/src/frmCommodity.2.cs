@@ -429,6 +429,182 @@ namespace ixsaFen
             }
         }
 
+        /// <summary>
+        /// 取得國內頁次的商品清單Grid
+        /// </summary>
+        /// <param name="tabIndex">tabComm頁次</param>
+        private DataGridView GetBaseDataGridView(int tabIndex)
+        {
+            // Page 0 (near months) has no product list and page 7 (strategies) has its own grids,
+            // so the product list of page n is gv(n-1).
+            switch (tabIndex)
+            {
+                case 1: return gv0;
+                case 2: return gv1;
+                case 3: return gv2;
+                case 4: return gv3;
+                case 5: return gv4;
+                case 6: return gv5;
+                default: return null;
+            }
+        }
+
+        /// <summary>
+        /// 取得點選商品的合約明細,顯示於同頁次的合約清單
+        /// </summary>
+        private void GetProductDetail(ref DataGridView dgv, int row, int col)
+        {
+            try
+            {
+                if (row < 0 || col < 0 || dgv[col, row].Value == null)
+                    return;
+                // A cell holds ComCName, which starts with the three-character product code. The
+                // "<< kind >>" rows of the stock futures list are titles, not products.
+                string ComCName = dgv[col, row].Value.ToString();
+                if (ComCName.StartsWith("<<") || ComCName.Length < 3)
+                    return;
+                string ComName = ComCName.Substring(0, 3);
+                int TableIndex = tabComm.SelectedIndex;
+                DataGridView dgvDetail = new DataGridView[] { gv6List_F, gv0List, gv1List, gv2List, gv3List, gv4List, gv5List }[TableIndex];
+
+                SelectedRow = row;
+                SelectedCol = col;
+                ps.LastCommodityKind = TableIndex;
+                ps.LastCommodityName = ComName;
+                if (Variables.commodityCallBack != null)
+                    Variables.commodityCallBack(ps);
+
+                if (ComType[TableIndex] == 'F')
+                {
+                    GetFutProductDetail(ComName, IsMulti[TableIndex]);
+                    dgvDetail.RowTemplate.Height = FutGridRowHeight;
+                    dgvDetail.Font = FutListfont;
+                    dgvDetail.DataSource = new DataView(dtProductDetail[TableIndex]);
+                    dgvDetail.Columns["Symbol"].Visible = false;
+                    dgvDetail.Columns["ComYM1"].Visible = false;
+                    dgvDetail.Columns["ComYM2"].Visible = false;
+                    dgvDetail.Columns["ComNameDisplay"].Width = dgvDetail.Width - 10;
+                    dgvDetail.Columns["ComNameDisplay"].HeaderText = Variables.UI_Language == "en-US" ? "Contract Name" : "商品名稱";
+                }
+                else
+                {
+                    // One row a strike: calls left of the strike column, puts right of it. Only the
+                    // month and week columns that hold contracts are shown.
+                    ArrayList ComDetailHead = GetOptProductDetail(ComName);
+                    if (ComDetailHead.Count == 0)
+                    {
+                        dgvDetail.DataSource = null;
+                        return;
+                    }
+                    dgvDetail.RowTemplate.Height = OptGridRowHeight;
+                    dgvDetail.Font = OptListfont;
+                    dgvDetail.DataSource = new DataView(dtProductDetail[TableIndex], "", "StrikePrice", DataViewRowState.CurrentRows);
+                    int width = Convert.ToInt32((dgvDetail.Width - 70) / ComDetailHead.Count);
+                    int StrikeIndex = dgvDetail.Columns["StrikePrice"].Index;
+                    foreach (DataGridViewColumn column in dgvDetail.Columns)
+                    {
+                        column.SortMode = DataGridViewColumnSortMode.NotSortable;
+                        column.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
+                        if (column.Index == StrikeIndex)
+                        {
+                            // The strike header names the product; DetailList_CellMouseClick reads it.
+                            column.HeaderText = ComName;
+                            column.Width = 60;
+                            column.DefaultCellStyle.BackColor = Color.LightYellow;
+                        }
+                        else if (ComDetailHead.Contains(column.Name))
+                        {
+                            column.Visible = true;
+                            column.HeaderText = dtProductDetail[TableIndex].Columns[column.Name].Caption;
+                            column.Width = width;
+                            column.DefaultCellStyle.BackColor = column.Index < StrikeIndex ? ps.BidQtyBackColor : ps.AskQtyBackColor;
+                        }
+                        else
+                        {
+                            column.Visible = false;
+                        }
+                        column.DefaultCellStyle.SelectionBackColor = column.DefaultCellStyle.BackColor;
+                        column.DefaultCellStyle.SelectionForeColor = Color.Black;
+                    }
+                    // When not all strikes fit, the middle strikes are scrolled into view.
+                    int firstRow = dgvDetail.RowCount / 2 - dgvDetail.DisplayedRowCount(false) / 2;
+                    if (dgvDetail.RowCount > dgvDetail.DisplayedRowCount(true) && firstRow > 0)
+                        dgvDetail.FirstDisplayedScrollingRowIndex = firstRow;
+                }
+            }
+            catch (Exception ex)
+            {
+                Function.FillDebugLog("frmCommodity.GetProductDetail:" + ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 取得商品的近月(單式)合約
+        /// </summary>
+        private CommodityBase GetFirstMonthCommodity(string ComName)
+        {
+            CommodityBase first = null;
+            List<Package.PT01802> ComIdList = tfcom.GetProcuctDetailList(ComName);
+            for (int i = 0; i < ComIdList.Count; i++)
+            {
+                CommodityBase cb = new CommodityBase(tfcom, ComIdList[i].ComId);
+                // ComYM1 is yyyyMM, so the smallest text is the nearest month.
+                if (!cb.isMulti && (first == null || String.Compare(cb.ComYM1, first.ComYM1) < 0))
+                    first = cb;
+            }
+            return first;
+        }
+
+        /// <summary>
+        /// 取得近月合約的月份(以台指期TXF為準)
+        /// </summary>
+        private string GetFirstContractMonth()
+        {
+            CommodityBase cb = GetFirstMonthCommodity("TXF");
+            if (cb == null || cb.ComYM1.Length < 6)
+                return DateTime.Today.Month.ToString();
+            return cb.ComYM1.Substring(4, 2);
+        }
+
+        /// <summary>
+        /// 近月期貨: 每項期貨商品的近月合約,每列ListColumns個
+        /// </summary>
+        private void SetGv6List()
+        {
+            try
+            {
+                // Built once, like the product lists of the other pages.
+                if (dtFirstMonthProduct != null)
+                    return;
+                dtFirstMonthProduct = new DataTable();
+                dtFirstMonthProduct.Columns.Add("Symbol", System.Type.GetType("System.String"));
+                dtFirstMonthProduct.Columns.Add("ComNameDisplay", System.Type.GetType("System.String"));
+                // The futures of page 1 (期貨), in the same order.
+                string filter = "ComType='F' and (ContractType= '1' or ContractType= '4' or ContractType= '6' or ContractType= '7' or ContractType= '8')";
+                DataRow[] drProdBase = dtProductBase.Select(filter, "Index");
+                for (int i = 0; i < drProdBase.Length; i++)
+                {
+                    CommodityBase cb = GetFirstMonthCommodity(drProdBase[i]["ComName"].ToString());
+                    if (cb != null)
+                        dtFirstMonthProduct.Rows.Add(cb.Symbol, cb.ComNameDisplay);
+                }
+                // Cells fill left to right, ListColumns a row; DetailList_CellMouseClick maps a
+                // cell back to its row of dtFirstMonthProduct the same way.
+                int rowCount = (int)Math.Ceiling(dtFirstMonthProduct.Rows.Count / (decimal)ListColumns);
+                if (rowCount > 0)
+                    gv6List_F.Rows.Add(rowCount);
+                for (int i = 0; i < dtFirstMonthProduct.Rows.Count; i++)
+                {
+                    gv6List_F[i % ListColumns, i / ListColumns].Value = dtFirstMonthProduct.Rows[i]["ComNameDisplay"].ToString();
+                }
+                gv6List_F.ClearSelection();
+            }
+            catch (Exception ex)
+            {
+                Function.FillDebugLog("frmCommodity.SetGv6List:" + ex.Message);
+            }
+        }
+
 
         #endregion
 
@@ -467,6 +643,64 @@ namespace ixsaFen
             catch(Exception ex)
             {
                 Function.FillDebugLog("frmCommodity.ProductBase_CellContentClick:" + ex.Message);
+            }
+        }
+        /// <summary>
+        /// 點選國內合約: 回呼商品代碼(或CommodityBase)後關閉視窗。期貨清單讀Symbol欄;選擇權表
+        /// 由點選的欄決定月份(週別)及買賣權,由列決定履約價。
+        /// </summary>
+        private void DetailList_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            try
+            {
+                if ((e.RowIndex < 0) || (e.ColumnIndex < 0))
+                    return;
+                DataGridView dgvTmp = (DataGridView)sender;
+                if (dgvTmp[e.ColumnIndex, e.RowIndex].Value == null || dgvTmp[e.ColumnIndex, e.RowIndex].Value == System.DBNull.Value)
+                    return;
+
+                string fullComID = "";
+                if (dgvTmp == gv6List_F)
+                {
+                    fullComID = dtFirstMonthProduct.Rows[e.RowIndex * ListColumns + e.ColumnIndex]["Symbol"].ToString();
+                }
+                else if (ComType[tabComm.SelectedIndex] == 'F')
+                {
+                    fullComID = dgvTmp["Symbol", e.RowIndex].Value.ToString();
+                }
+                else
+                {
+                    if (dgvTmp.Columns[e.ColumnIndex].Name == "StrikePrice")
+                        return;
+                    // Columns are named month code + "M", or month code + "W" + week digit; the
+                    // month code also tells a call (A-L) from a put (M-X).
+                    string colName = dgvTmp.Columns[e.ColumnIndex].DataPropertyName;
+                    char cMonthCode = colName[0];
+                    char cCP = Function.CallPutDecode(cMonthCode);
+                    bool weekly = colName[1] == 'W';
+                    string comName = dgvTmp.Columns["StrikePrice"].HeaderText;
+                    // A weekly series trades under its own code, e.g. TX1 for week 1 of TXO.
+                    if (weekly)
+                        comName = comName.Substring(0, 2) + colName[2];
+                    string comYM = Function.GetComYear(cMonthCode.ToString(), weekly) + Function.GetMonthNumber(cCP, cMonthCode).ToString("00");
+                    double dStrike = Convert.ToDouble(dgvTmp["StrikePrice", e.RowIndex].Value);
+                    fullComID = CommodityFunction.GetCommodityBase(tfcom, "TIMEX", comName, comYM, cCP, dStrike).Symbol;
+                }
+
+                CommodityBase cBase = CommodityFunction.GetCommodityBase(tfcom, "TIMEX", fullComID);
+                if (CommodityDelegate != null)
+                {
+                    CommodityDelegate(cBase.Symbol);
+                }
+                else if (CommodityInfoDelegate != null)
+                {
+                    CommodityInfoDelegate(cBase);
+                }
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                Function.FillDebugLog("frmCommodity.DetailList_CellMouseClick:" + ex.Message);
             }
         }
         private ArrayList GetOptProductDetail(string ComName)

@@ -753,6 +753,57 @@ namespace ixsaFen
                     dgvDetail.FirstDisplayedScrollingRowIndex = idx - showrow;
             }
         }
+
+        /// <summary>
+        /// 建立國外選擇權的履約價表(dtForeignOptionProductDetail),回傳有合約的欄位名稱
+        /// </summary>
+        private ArrayList GetForeignOptProductDetail(MARKET_EXCHANGE exchange, string comName, List<string> comYM)
+        {
+            ArrayList ComDetailHead = new ArrayList();
+            try
+            {
+                // A column is named C or P + the year digit + the month code (e.g. C7A, P7M), the
+                // form ForeignOptionDetailList_CellMouseClick decodes. Calls run from the far month
+                // in to the strike column, puts from the near month out.
+                DataTable dt = new DataTable();
+                for (int i = comYM.Count - 1; i >= 0; i--)
+                    dt.Columns.Add("C" + comYM[i].Substring(3, 1) + Function.GetMonthCode('C', Convert.ToInt32(comYM[i].Substring(4, 2)))).Caption = comYM[i];
+                dt.Columns.Add("StrikePrice", System.Type.GetType("System.Double"));
+                for (int i = 0; i < comYM.Count; i++)
+                    dt.Columns.Add("P" + comYM[i].Substring(3, 1) + Function.GetMonthCode('P', Convert.ToInt32(comYM[i].Substring(4, 2)))).Caption = comYM[i];
+                dt.PrimaryKey = new DataColumn[] { dt.Columns["StrikePrice"] };
+
+                List<PI40003> series = quoteCom.GetProductList(exchange, MARKET_FLAG.Options, FOREIGN_SESSION.Both, 24, comName);
+                for (int i = 0; i < series.Count; i++)
+                {
+                    string id = "", ym = "", day = "", cp = "", strike = "";
+                    if (tfcom.AnalysisFSymbol(exchange, MARKET_FLAG.Options, series[i].Comid, ref id, ref ym, ref day, ref cp, ref strike) != 0)
+                        continue;
+                    if (!comYM.Contains(ym) || (cp != "C" && cp != "P"))
+                        continue;
+                    // Strikes are shown times the product's strike factor; the click divides it out
+                    // again (GetOptionOriginStrike).
+                    double dStrike = Convert.ToDouble(GetOptionMultiplier(exchange, comName, strike));
+                    DataRow row = dt.Rows.Find(dStrike);
+                    if (row == null)
+                    {
+                        row = dt.NewRow();
+                        row["StrikePrice"] = dStrike;
+                        dt.Rows.Add(row);
+                    }
+                    string colName = cp + ym.Substring(3, 1) + Function.GetMonthCode(cp[0], Convert.ToInt32(ym.Substring(4, 2)));
+                    row[colName] = ym.Substring(4, 2);
+                    if (!ComDetailHead.Contains(colName))
+                        ComDetailHead.Add(colName);
+                }
+                dtForeignOptionProductDetail[tabCommO.SelectedIndex] = dt;
+            }
+            catch (Exception ex)
+            {
+                Function.FillDebugLog("frmCommodity.GetForeignOptProductDetail:" + ex.Message);
+            }
+            return ComDetailHead;
+        }
     }
 
     

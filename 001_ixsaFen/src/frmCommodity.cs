@@ -335,8 +335,8 @@ namespace ixsaFen
         }
         /// <summary>
         /// Writes the same five columns that LoadSetting reads. The file is replaced on each save,
-        /// and there is no catch here, so a missing Logs folder or a write error reaches the
-        /// caller.
+        /// and the Logs folder is created when missing; there is no catch here, so a write error
+        /// reaches the caller.
         /// </summary>
         private void SaveSetting()
         {
@@ -353,6 +353,7 @@ namespace ixsaFen
             Row["MyWidth"] = this.Width.ToString();
             Row["MyHigh"] = this.Height.ToString();
             dt.Rows.Add(Row);
+            System.IO.Directory.CreateDirectory(Application.StartupPath + "\\Logs");
             dt.WriteXml(Application.StartupPath + "\\Logs\\frmCommoditySetting.xml");
         }
         #region frmCommodity_Load

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Data;
 
 using ixsaFen;
-using QuoteCom;
 using Package;
 
 using System.Media;

@@ -400,12 +400,12 @@ namespace ZalnoDor
                 if (dealSummaryList.Contains(opo.Key))
                 {
                     dealSummaryData = (DealSummaryData)dealSummaryList[opo.Key];
-                    dealSummaryData.SetMatchData(dealDetail, comm.Denominator);
+                    dealSummaryData.SetMatchData(dealDetail, comm.Denominator, comm.PriceMultiplier);
                 }
                 else
                 {
                     dealSummaryData = new DealSummaryData();
-                    dealSummaryData.SetMatchData(dealDetail, comm.Denominator);
+                    dealSummaryData.SetMatchData(dealDetail, comm.Denominator, comm.PriceMultiplier);
                     dealSummaryList.Add(dealDetail.posKey.Key, dealSummaryData);
                 }
 

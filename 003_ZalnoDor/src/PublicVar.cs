@@ -33,6 +33,9 @@ namespace ZalnoDor
         //成交明細 欄位名稱
         public enum TradeTableList { matchdetail, order };
 
+        //買賣別
+        public enum Bs { B, S };
+
         public static DateTime serverTime = DateTime.Now;
 
         public static Queue queDebugLog = Queue.Synchronized(new Queue());

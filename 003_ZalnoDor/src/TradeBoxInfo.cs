@@ -3,7 +3,6 @@ using System.Collections;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
-using QuoteCom;
 using Package;
 
 namespace ZalnoDor

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Package;
 using ixsaFen;
 using TradeCom;
-using QuoteCom;
 
 namespace ZalnoDor
 {

@@ -11,6 +11,9 @@ namespace ixsaFen.Query
         private string argCurrency;
         private string argAreaCode;
 
+        public frmAccounts(RetriveMarginDelegate RetriveMargin, FillAccountDelegate FillAccount)
+            : this(RetriveMargin, FillAccount, null, null, null) { }
+
         public frmAccounts(RetriveMarginDelegate RetriveMargin, FillAccountDelegate FillAccount,String fullAccount,String areaCode, String currency)
         {
             InitializeComponent();
@@ -65,7 +68,7 @@ namespace ixsaFen.Query
                 Function.FillDebugLog(this.Name + ".frmAccounts1_Load:" + ex.Message);
             }
         }
-        void QueryObjects_onMarginRetrun(TradeCom.Package.P001626_2 p0016262)
+        void QueryObjects_onMarginRetrun(Package.P001626_2 p0016262)
         {
             try
             {
@@ -93,7 +96,7 @@ namespace ixsaFen.Query
                                             strFormat = "###,###,###,###,##0.00";
                                         }
 
-                                        TradeCom.Package.stcMargins oStc = QueryObjects.ConvertMarginObject(p0016262);
+                                        stcMargins oStc = QueryObjects.ConvertMarginObject(p0016262);
 
                                         double name = 0;
                                         // Equity is balance plus open P&L plus premium. For

@@ -6,13 +6,16 @@ using System.Windows.Forms;
 
 namespace ixsaFen.Query
 {
-    public partial class frmAccountsFull : ixsaFen.Query.LanverelQueryWin
+    public partial class frmAccountsFull : ixsaFen.LanverelQueryWin
     {
         private RetriveMarginDelegate RetriveMarginCallBack;
         private string argAccount;
         private string argCurrency;
         private string argAreaCode;
         private int showMode = 3;
+
+        public frmAccountsFull(RetriveMarginDelegate RetriveMargin, FillAccountDelegate FillAccount)
+            : this(RetriveMargin, FillAccount, null, null, null) { }
 
         public frmAccountsFull(RetriveMarginDelegate RetriveMargin, FillAccountDelegate FillAccount, string fullAccount, string areaCode, string currency)
         {

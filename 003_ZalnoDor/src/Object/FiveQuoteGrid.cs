@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-namespace ZalnoDor.Object
+namespace ZalnoDor.Controls
 {
     /// <summary>
     /// Five-level bid and ask grid for one BasicQuote, with a bar above it showing total bid

@@ -1,4 +1,4 @@
-namespace ZalnoDor.Object
+namespace ZalnoDor.Controls
 {
     partial class QuoteBoardGrid
     {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace ZalnoDor.Object
+namespace ZalnoDor.Controls
 {
     /// <summary>
     /// 報價軌

@@ -291,7 +291,7 @@ namespace ZalnoDor.QuoteBoard
     private System.Windows.Forms.TabPage tabSetting_Grid;
     private System.Windows.Forms.ListBox listSelected;
     private System.Windows.Forms.ListBox listAll;
-    private ZalnoDor.Object.FiveQuoteGrid fiveQuote;
-    private ZalnoDor.Object.QuoteBoardGrid QuoteBoard;
+    private ZalnoDor.Controls.FiveQuoteGrid fiveQuote;
+    private ZalnoDor.Controls.QuoteBoardGrid QuoteBoard;
   }
 }

@@ -1,4 +1,4 @@
-using ZalnoDor.Object;
+using ZalnoDor.Controls;
 using System;
 using System.Collections.Generic;
 using System.Linq;
