@@ -499,6 +499,7 @@ namespace ixsaFen
                     dgvDetail.RowTemplate.Height = OptGridRowHeight;
                     dgvDetail.Font = OptListfont;
                     dgvDetail.DataSource = new DataView(dtProductDetail[TableIndex], "", "StrikePrice", DataViewRowState.CurrentRows);
+                    dgvDetail.ColumnHeadersDefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleCenter;
                     int width = Convert.ToInt32((dgvDetail.Width - 70) / ComDetailHead.Count);
                     int StrikeIndex = dgvDetail.Columns["StrikePrice"].Index;
                     foreach (DataGridViewColumn column in dgvDetail.Columns)

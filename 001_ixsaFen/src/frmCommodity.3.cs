@@ -776,9 +776,10 @@ namespace ixsaFen
                 List<PI40003> series = quoteCom.GetProductList(exchange, MARKET_FLAG.Options, FOREIGN_SESSION.Both, 24, comName);
                 for (int i = 0; i < series.Count; i++)
                 {
-                    string id = "", ym = "", day = "", cp = "", strike = "";
-                    if (tfcom.AnalysisFSymbol(exchange, MARKET_FLAG.Options, series[i].Comid, ref id, ref ym, ref day, ref cp, ref strike) != 0)
-                        continue;
+                    // A series record names its product; its month comes from the expiry (yyyyMMdd).
+                    string ym = series[i].ExpiredDate.Length >= 6 ? series[i].ExpiredDate.Substring(0, 6) : "";
+                    string cp = series[i].CP.ToString();
+                    string strike = series[i].StrikePrice.ToString();
                     if (!comYM.Contains(ym) || (cp != "C" && cp != "P"))
                         continue;
                     // Strikes are shown times the product's strike factor; the click divides it out

@@ -1114,6 +1114,7 @@ namespace ixsaFen
             this.gv7.ReadOnly = true;
             this.gv7.RowHeadersVisible = false;
             this.gv7.RowTemplate.Height = 24;
+            this.gv7.RowTemplate.MinimumHeight = 20;
             this.gv7.Size = new System.Drawing.Size(448, 80);
             this.gv7.TabIndex = 0;
             this.gv7.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv7_CellContentClick);
@@ -1133,6 +1134,7 @@ namespace ixsaFen
             this.gv8.ReadOnly = true;
             this.gv8.RowHeadersVisible = false;
             this.gv8.RowTemplate.Height = 24;
+            this.gv8.RowTemplate.MinimumHeight = 20;
             this.gv8.Size = new System.Drawing.Size(448, 80);
             this.gv8.TabIndex = 0;
             this.gv8.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv7_CellContentClick);
@@ -1427,6 +1429,7 @@ namespace ixsaFen
             this.gv7Feet.ReadOnly = true;
             this.gv7Feet.RowHeadersVisible = false;
             this.gv7Feet.RowTemplate.Height = 24;
+            this.gv7Feet.RowTemplate.MinimumHeight = 20;
             this.gv7Feet.Size = new System.Drawing.Size(290, 159);
             this.gv7Feet.TabIndex = 3;
             this.gv7Feet.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.gv7Feet_CellMouseClick);

@@ -404,11 +404,12 @@ namespace ZalnoDor
                                         // A delete may be the first half of a price change made as
                                         // cancel and re-send. Once the delete is applied, the
                                         // order stored under the same key is sent at the new
-                                        // price.
+                                        // price, once: a repeated delete report sends nothing.
                                         ModifyReport(od);
                                         if (PublicVar.hsOrderChangePrice_Cancel.ContainsKey(od.Key))
                                         {
                                             OrderObject order = (OrderObject)PublicVar.hsOrderChangePrice_Cancel[od.Key];
+                                            PublicVar.hsOrderChangePrice_Cancel.Remove(od.Key);
                                             PublicVar.tct.TradeSentChangePrice(order);
                                         }
                                         break;

@@ -903,7 +903,10 @@ namespace ZalnoDor
 
         public static void onTradeBoxUserDefineEvent()
         {
-            onTradeBoxUserDefineHandle();
+            if (null != onTradeBoxUserDefineHandle)
+            {
+                onTradeBoxUserDefineHandle();
+            }
         }
 
         public static event FITSSystemMessageHandle onFITSSystemMessage;

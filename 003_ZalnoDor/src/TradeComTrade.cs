@@ -5,6 +5,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
+// The tests (tests/) drive the program's own code.
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Tests")]
+
 namespace ZalnoDor
 {
     class TradeComTrade
@@ -1253,6 +1256,9 @@ namespace ZalnoDor
                             PublicVar.DayTradeEnables = true;
                         }
                         ixsaFen.SmartAccount taccount = new ixsaFen.SmartAccount(p001503.LoginType, trName, item);
+                        // Order reports and fills look the login type up by account and trader; only
+                        // type 'A' leaves the trader out of their position keys.
+                        ixsaFen.Variables.AccountLoginType[item.Account.Trim() + item.TRADER.Trim()] = p001503.LoginType;
 
                         // A repeated account replaces the stored entry without being logged again.
                         // Its name is mapped from the text after the first '-' only the first time

@@ -262,6 +262,8 @@ namespace ZalnoDor
                 {
                     var utf8Bytes = System.Text.Encoding.Default.GetBytes(recordfile);
                     var output = BitConverter.ToString(utf8Bytes);
+                    // The readers drop "\r\n" before parsing the hex, so the line ends with it on every platform.
+                    writer.NewLine = "\r\n";
                     writer.WriteLine(output);
                     writer.Flush();
                     writer.Close();

@@ -1788,10 +1788,10 @@ namespace ZalnoDor
             {
                 try
                 {
-                    if (File.Exists(Application.StartupPath + @"\TAIWAN111.evtavik"))
+                    if (File.Exists(Application.StartupPath + @"\EVTAVIKSetting.evtavik"))
                     {
                         //有二代檔案.evtavik
-                        StreamReader sr = new StreamReader(Application.StartupPath + @"\TAIWAN111.evtavik");
+                        StreamReader sr = new StreamReader(Application.StartupPath + @"\EVTAVIKSetting.evtavik");
                         string accountTmp = sr.ReadToEnd();
                         // The file holds two-digit hex values separated by '-'. Line breaks are
                         // removed first, each value becomes one byte, and the bytes are read back
@@ -1931,7 +1931,10 @@ namespace ZalnoDor
                     if (dtUserDefine.Rows.Count > 0)
                     {
                         DataRow dtr = dtUserDefine.Rows[0];
-                        PublicVar.UserDefineVersion = dtr["VersionModel"].ToString();
+                        if (dtUserDefine.Columns.Contains("VersionModel"))
+                        {
+                            PublicVar.UserDefineVersion = dtr["VersionModel"].ToString();
+                        }
 
                         if (dtUserDefine.Columns.Contains("QueryCoverSleepMilliseconds"))
                         {

@@ -1,29 +1,56 @@
-// Filled by the issue: Settings and layouts: 系統設定, 下單匣字體與列高, 自設版面 and 版面1–5, 下單設定, 多帳號設定, 操作手冊
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 
 namespace ZalnoDor
 {
-    public class frmRefDoc : Form
+    /// <summary>
+    /// 操作手冊: a local manual file is shown here as text; an address (Settings.RefDocURL) opens in
+    /// the system's viewer. Failures go to the log through the given delegate.
+    /// </summary>
+    public partial class frmRefDoc : Form
     {
+        private string url;
+        private ixsaFen.WriteDebugLogDelegate writeDebugLog;
+
         public frmRefDoc(string url, ixsaFen.WriteDebugLogDelegate writeDebugLog)
         {
             InitializeComponent();
+            this.url = url;
+            this.writeDebugLog = writeDebugLog;
+            llUrl.Text = url;
         }
 
-        private void InitializeComponent()
+        private void frmRefDoc_Load(object sender, EventArgs e)
         {
-            this.SuspendLayout();
-            // 
-            // frmRefDoc
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 600);
-            this.Name = "frmRefDoc";
-            this.Text = "操作手冊";
-            this.ResumeLayout(false);
+            ShowDoc();
+        }
 
+        private void llUrl_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            ShowDoc();
+        }
+
+        private void ShowDoc()
+        {
+            try
+            {
+                if (File.Exists(url))
+                {
+                    txtDoc.Text = File.ReadAllText(url);
+                }
+                else
+                {
+                    Process.Start(url);
+                    txtDoc.Text = "操作手冊已開啟: " + url;
+                }
+            }
+            catch (Exception ex)
+            {
+                writeDebugLog("frmRefDoc:" + url + ":" + ex.Message);
+                txtDoc.Text = "無法開啟操作手冊: " + url + Environment.NewLine + ex.Message;
+            }
         }
     }
 }

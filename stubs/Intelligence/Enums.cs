@@ -42,8 +42,8 @@ namespace Intelligence
         MARKET_OPTIONS = 1, MF_OPTION = 1, MARKET_MARKETINDEX_OPTION = 1, OPTION = 1, Options = 1, M_FL_FOREIGN_OPTION = 1,
         // a spread of two months
         COMBINATION = 2, Spread = 2, SPREAD = 2,
-        MARKET_MARKETINDEX_MULTIOPTION = 3,
-        SPLIT2 = 4,
+        // a multi-leg symbol, taken apart into its two legs
+        MARKET_MARKETINDEX_MULTIOPTION = 3, SPLIT2 = 3,
         INTERNAL = 5,
         MARKET_FLAG_TRADING = 6,
         RealTime = 7,

@@ -1,5 +1,7 @@
-// Stands in for the quote lists, quote requests and product look-ups of the broker API's quote connection
-// Intelligence.QuoteCom. The product look-ups answer from the stand-in's product file (stubs/Server/Products.cs).
+// Stands in for the quote lists, quote requests and subscriptions and the product look-ups of the broker API's quote
+// connection Intelligence.QuoteCom. Quotes come from the simulated market (stubs/Server/Market.cs): a request answers
+// the current quote at once, a subscription sends the symbol's packages on each of its moves, through the connection's
+// event thread while it is logged in. The product look-ups answer from the product file (stubs/Server/Products.cs).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -46,46 +48,271 @@ namespace Intelligence
             });
         }
 
+        #region quotes: requests and subscriptions
+        // What this connection subscribed: contracts (domestic or foreign), the weighted index (Market.IndexSymbol) and
+        // stocks (by number); each with the day high and low last published, for the high/low packages.
+        private readonly Dictionary<string, decimal[]> fed = new Dictionary<string, decimal[]>();
+        private bool listening;
+
+        private static string Bare(string symbol)
+        {
+            symbol = (symbol ?? "").Trim();
+            return symbol.StartsWith("TW.") ? symbol.Substring(3) : symbol;
+        }
+
+        /// <summary>The current quote of a listed contract of the wanted side (domestic or foreign); null otherwise.</summary>
+        private static MarketQuote ContractQuote(string symbol, bool domestic)
+        {
+            Contract c = ProductCatalogue.Default.FindContract(Bare(symbol));
+            return c == null || c.Product.IsDomestic != domestic ? null : Market.Get(c.Symbol);
+        }
+
+        /// <summary>The current quote of a stock under a stock future (by its number); null otherwise.</summary>
+        private static MarketQuote StockQuote(string stockNo)
+        {
+            stockNo = (stockNo ?? "").Trim();
+            return stockNo.Length == 0 || stockNo == Market.IndexSymbol ? null : Market.Get(stockNo);
+        }
+
+        /// <summary>Sends a package from the connection's thread while it is logged in, as the server answers a request.</summary>
+        private void Answer(Func<PackageBase> package)
+        {
+            events.Post(() =>
+            {
+                if (comStatus == COM_STATUS.LOGINED) RaiseMessage(package());
+            });
+        }
+
+        private void Feed(MarketQuote q)
+        {
+            lock (fed)
+            {
+                if (!fed.ContainsKey(q.Symbol)) fed.Add(q.Symbol, new decimal[] { q.High, q.Low });
+                if (!listening)
+                {
+                    listening = true;
+                    Market.Moved += Market_Moved;
+                }
+            }
+            Market.Watch(q.Symbol);
+        }
+
+        /// <summary>The current snapshot of a domestic contract (PI20026).</summary>
         public void RetriveLastPrice(string symbol)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = ContractQuote(symbol, true);
+            if (q != null) Answer(() => Snapshot20026(q));
         }
 
+        /// <summary>The current snapshot of a foreign contract (PI40026); the session changes nothing here.</summary>
         public void RetriveLastPrice(MARKET_EXCHANGE exchange, MARKET_FLAG flag, FOREIGN_SESSION session, string symbol)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = ContractQuote(symbol, false);
+            if (q != null) Answer(() => Snapshot40026(q));
         }
 
+        /// <summary>Starts a domestic contract's feed ("TW." + symbol): ticks PI20020, high/low PI20021, depth PI20080.</summary>
         public void SubQuote(string symbol)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = ContractQuote(symbol, true);
+            if (q != null) Feed(q);
         }
 
+        /// <summary>Starts a foreign contract's feed: ticks PI40020, high/low in PI40026, depth levels PI40080.</summary>
         public void SubQuote(MARKET_EXCHANGE exchange, MARKET_FLAG flag, string symbol)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = ContractQuote(symbol, false);
+            if (q != null) Feed(q);
         }
 
+        /// <summary>The weighted index now (PI31011, the value in hundredths).</summary>
         public void RetriveLastIndex(IdxKind kind)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = Market.Get(Market.IndexSymbol);
+            if (q == null) return;
+            Answer(() =>
+            {
+                PI31011 p = new PI31011();
+                p.IDX[0].VALUE = (long)(q.Last * 100);
+                return p;
+            });
         }
 
+        /// <summary>Starts the index feed: PI31026 on each move.</summary>
         public void SubQuotesIndex()
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = Market.Get(Market.IndexSymbol);
+            if (q != null) Feed(q);
         }
 
+        /// <summary>A stock's last price (PI30026).</summary>
         public void RetriveLastPriceStock(string stockNo)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = StockQuote(stockNo);
+            if (q == null) return;
+            Answer(() =>
+            {
+                PI30026 p = new PI30026();
+                p.StockNo = q.Symbol;
+                p.LastMatchPrice = q.Last;
+                return p;
+            });
         }
 
+        /// <summary>Starts a stock's trade feed (PI31001); 0 when started, -1 for an unknown stock.</summary>
         public short SubQuotesMatch(string stockNo)
         {
-            // Filled by the issue: The stand-in quotes: subscriptions, ticks and depth, and the quote cache
+            MarketQuote q = StockQuote(stockNo);
+            if (q == null) return -1;
+            Feed(q);
             return 0;
         }
+
+        private void Market_Moved(MarketQuote q)
+        {
+            if (disposed)
+            {
+                Market.Moved -= Market_Moved;
+                return;
+            }
+            decimal[] highLow;
+            lock (fed)
+            {
+                if (!fed.TryGetValue(q.Symbol, out highLow)) return;
+            }
+            events.Post(() =>
+            {
+                if (comStatus != COM_STATUS.LOGINED) return;
+                bool highLowMoved;
+                lock (fed)
+                {
+                    highLowMoved = highLow[0] != q.High || highLow[1] != q.Low;
+                    highLow[0] = q.High;
+                    highLow[1] = q.Low;
+                }
+                foreach (PackageBase p in Packages(q, highLowMoved)) RaiseMessage(p);
+            });
+        }
+
+        /// <summary>The packages of one move of a subscribed symbol.</summary>
+        private static IEnumerable<PackageBase> Packages(MarketQuote q, bool highLowMoved)
+        {
+            Product product = q.Contract.Product;
+            if (q.Symbol == Market.IndexSymbol)
+            {
+                PI31026 index = new PI31026();
+                index.IDX[0].LastIndex = (long)(q.Last * 100);
+                yield return index;
+            }
+            else if (product.ComType == 'S')
+            {
+                PI31001 stock = new PI31001();
+                stock.StockNo = q.Symbol;
+                stock.Match_Price = q.Last;
+                yield return stock;
+            }
+            else if (product.IsDomestic)
+            {
+                PI20020 tick = new PI20020();
+                tick.Symbol = q.Symbol;
+                tick.Market = product.ComType;
+                tick.Price = q.Last;
+                tick.MatchQuantity = q.LastQty;
+                tick.MatchTotalQty = q.TotalQty;
+                tick.MatchTime = uint.Parse(q.Time.ToString("HHmmssff"));   // hhmmss and hundredths
+                tick.LastItem = '1';
+                yield return tick;
+                if (highLowMoved)
+                {
+                    PI20021 highLow = new PI20021();
+                    highLow.Symbol = q.Symbol;
+                    highLow.DayHighPrice = q.High;
+                    highLow.DayLowPrice = q.Low;
+                    yield return highLow;
+                }
+                PI20080 depth = new PI20080();
+                depth.Symbol = q.Symbol;
+                FillDepth(q, depth.BUY_DEPTH, depth.SELL_DEPTH);
+                yield return depth;
+            }
+            else
+            {
+                PI40020 tick = new PI40020();
+                tick.ExchangeNm = product.QuoteExchange;
+                tick.Symbol = q.Symbol;
+                tick.ComType = product.ComType;
+                tick.Price = q.Last;
+                tick.Quantity = q.LastQty;
+                tick.TotalQty = q.TotalQty;
+                tick.TradeTime = q.Time.ToString("HH:mm:ss");
+                yield return tick;
+                if (highLowMoved) yield return Snapshot40026(q);
+                // Each level by its position (1 = best, TopMark '0'); an empty level has price and quantity 0.
+                for (int side = 0; side < 2; side++)
+                    for (int i = 0; i < Market.Levels; i++)
+                    {
+                        PI40080 level = new PI40080();
+                        level.ExchangeNm = product.QuoteExchange;
+                        level.Symbol = q.Symbol;
+                        level.Position = (i + 1).ToString();
+                        level.Side = side == 0 ? 'B' : 'S';
+                        level.TopMark = i == 0 ? '0' : '1';
+                        level.Price = side == 0 ? q.BidPrices[i] : q.AskPrices[i];
+                        level.Quantity = side == 0 ? q.BidQtys[i] : q.AskQtys[i];
+                        yield return level;
+                    }
+            }
+        }
+
+        private static void FillDepth(MarketQuote q, PI20080.FIVE_LEVEL_PRICE[] buy, PI20080.FIVE_LEVEL_PRICE[] sell)
+        {
+            for (int i = 0; i < Market.Levels; i++)
+            {
+                buy[i].PRICE = q.BidPrices[i];
+                buy[i].QUANTITY = q.BidQtys[i];
+                sell[i].PRICE = q.AskPrices[i];
+                sell[i].QUANTITY = q.AskQtys[i];
+            }
+        }
+
+        private static PI20026 Snapshot20026(MarketQuote q)
+        {
+            PI20026 p = new PI20026();
+            p.Symbol = q.Symbol;
+            p.DayHighPrice = q.High;
+            p.DayLowPrice = q.Low;
+            p.MatchPrice = q.Last;
+            p.ReferencePrice = q.Reference;
+            p.FirstMatchPrice = q.Open;
+            p.MatchTotalQty = q.TotalQty;
+            FillDepth(q, p.BUY_DEPTH, p.SELL_DEPTH);
+            return p;
+        }
+
+        private static PI40026 Snapshot40026(MarketQuote q)
+        {
+            PI40026 p = new PI40026();
+            p.ExchangeNm = q.Contract.Product.QuoteExchange;
+            p.Symbol = q.Symbol;
+            p.LastPrice = q.Last;
+            p.DayHighPrice = q.High;
+            p.DayLowPrice = q.Low;
+            p.ReferencePrice = q.Reference;
+            p.OpenPrice = q.Open;
+            p.LastQty = q.LastQty;
+            p.DayTradeQty = q.TotalQty;
+            for (int i = 0; i < Market.Levels; i++)
+            {
+                p.BUY_DEPTH[i].PRICE = q.BidPrices[i];
+                p.BUY_DEPTH[i].QUANTITY = q.BidQtys[i];
+                p.SELL_DEPTH[i].PRICE = q.AskPrices[i];
+                p.SELL_DEPTH[i].QUANTITY = q.AskQtys[i];
+                if (q.BidQtys[i] > 0) p.BuyDepthCount++;
+                if (q.AskQtys[i] > 0) p.SellDepthCount++;
+            }
+            return p;
+        }
+        #endregion
 
         private static PI40003 ProductBase(Contract c)
         {
@@ -94,6 +321,8 @@ namespace Intelligence
             b.ComType = c.Product.ComType;
             b.ClosePrice = c.RefPrice;
             b.ExpiredDate = c.Expiry.ToString("yyyyMMdd");
+            b.CP = c.CP;
+            b.StrikePrice = c.Strike;
             return b;
         }
 

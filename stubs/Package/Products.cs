@@ -57,6 +57,8 @@ namespace Package
         public char ComType = ' ';
         public decimal ClosePrice;
         public string ExpiredDate = "";
+        public char CP = ' ';
+        public decimal StrikePrice;
     }
 
     public class PIProList : PackageBase

@@ -1,8 +1,9 @@
 // Part of the stand-in for the broker's servers: the simulated market that the quote and trade stand-ins share.
 // Each contract of the product file starts at its reference price; a watched symbol (a quote subscription or a working
-// order) trades on the market's timer: a random walk of up to two price steps (the product's tick, or the exchange's
-// price bands for domestic options and stock futures), kept inside the contract's rise/fall limits, with a five-level
-// book around the last price. The weighted index and the stocks under the stock futures are quoted the same way.
+// order) trades on the market's timer (the nearest month each time, the others now and then): a random walk of up to
+// two price steps (the product's tick, or the exchange's price bands for domestic options and stock futures), kept
+// inside the contract's rise/fall limits, with a five-level book around the last price. The weighted index and the
+// stocks under the stock futures are quoted the same way.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -120,6 +121,7 @@ namespace Stubs
             c.Product = p;
             c.Symbol = code;
             c.YM = "";
+            c.Hot = true;
             c.RefPrice = p.RefPrice;
             if (p.LimitPercent > 0)
             {
@@ -185,6 +187,7 @@ namespace Stubs
                 foreach (string symbol in watched)
                 {
                     MarketQuote q = quotes[symbol];
+                    if (!q.Contract.Hot && random.Next(3) != 0) continue;   // the nearest month trades on each tick, the others now and then
                     int steps = random.Next(-2, 3);
                     decimal price = q.Last;
                     for (int i = 0; i < Math.Abs(steps); i++)

@@ -31,6 +31,7 @@ namespace ZalnoDor.Query
             this.txtPrice = new System.Windows.Forms.TextBox();
             this.btnMarketFOK = new System.Windows.Forms.Button();
             this.dgvPriceList = new System.Windows.Forms.DataGridView();
+            this.colPrice = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnCancel = new System.Windows.Forms.Button();
             this.tableLayoutPanel1.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvPriceList)).BeginInit();
@@ -275,6 +276,8 @@ namespace ZalnoDor.Query
             this.dgvPriceList.AllowUserToResizeRows = false;
             this.dgvPriceList.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvPriceList.ColumnHeadersVisible = false;
+            this.dgvPriceList.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
+            this.colPrice});
             this.dgvPriceList.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvPriceList.Location = new System.Drawing.Point(23, 3);
             this.dgvPriceList.MultiSelect = false;
@@ -291,6 +294,12 @@ namespace ZalnoDor.Query
             this.dgvPriceList.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPriceList_CellContentClick);
             this.dgvPriceList.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.dgvPriceList_CellPainting);
             this.dgvPriceList.CellValueNeeded += new System.Windows.Forms.DataGridViewCellValueEventHandler(this.dgvPriceList_CellValueNeeded);
+            // 
+            // colPrice
+            // 
+            this.colPrice.Name = "colPrice";
+            this.colPrice.ReadOnly = true;
+            this.colPrice.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
             // 
             // btnCancel
             // 
@@ -337,6 +346,7 @@ namespace ZalnoDor.Query
         private System.Windows.Forms.TextBox txtPrice;
         private System.Windows.Forms.Button btnMarketFOK;
         private System.Windows.Forms.DataGridView dgvPriceList;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colPrice;
         private System.Windows.Forms.Button btnCancel;
     }
 }

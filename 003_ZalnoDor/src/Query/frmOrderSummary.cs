@@ -965,22 +965,22 @@ namespace ZalnoDor.Query
             // 
             // btnFont
             // 
-            this.btnFont.Location = new System.Drawing.Point(358, 5);
+            this.btnFont.Location = new System.Drawing.Point(3, 5);
             this.btnFont.Click += new System.EventHandler(this.btnFont_Click);
             // 
             // btnFuture
             // 
-            this.btnFuture.Location = new System.Drawing.Point(256, 4);
+            this.btnFuture.Location = new System.Drawing.Point(3, 5);
             this.btnFuture.Click += new System.EventHandler(this.btnFuture_Click);
             // 
             // btnAll
             // 
-            this.btnAll.Location = new System.Drawing.Point(316, 4);
+            this.btnAll.Location = new System.Drawing.Point(63, 5);
             this.btnAll.Click += new System.EventHandler(this.btnAll_Click);
             // 
             // btnOption
             // 
-            this.btnOption.Location = new System.Drawing.Point(286, 4);
+            this.btnOption.Location = new System.Drawing.Point(33, 5);
             this.btnOption.Click += new System.EventHandler(this.btnOption_Click);
             // 
             // btnQuery

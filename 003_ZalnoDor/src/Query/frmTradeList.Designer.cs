@@ -180,7 +180,7 @@ namespace ZalnoDor.Query
                         if (!dgvData.Rows[e.RowIndex].Cells["LeaveQty"].Value.Equals(0))
                         {
                             int top = this.Top + this.splitContainer1.Panel1.Height + this.dgvData.ColumnHeadersHeight + 50;
-                            int rowOffset = e.RowIndex - this.dgvData.FirstDisplayedCell.RowIndex;
+                            int rowOffset = e.RowIndex - this.dgvData.FirstDisplayedScrollingRowIndex;
                             top += rowOffset * this.dgvData.RowTemplate.Height;
                             frmDeleteQty frm = new frmDeleteQty(PublicVar.tct.TradeChangeQty, dgvData.Rows[e.RowIndex], top,
                                this.Left);
