@@ -24,7 +24,7 @@ public class MainProgramTests
         return Start(id, password);
     }
 
-    static frmMain Start(string id, string password)
+    public static frmMain Start(string id, string password)
     {
         PublicVar.InitPopMessageForm();     // as Program.Main does
         var main = new frmMain();

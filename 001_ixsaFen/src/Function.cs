@@ -2466,6 +2466,22 @@ namespace ixsaFen
                         dgv.Columns[colName].Visible = Convert.ToBoolean(dr["Visible"].ToString());
                     }
                 }
+                // Mono places a column given an index another column holds by column order instead
+                // of moving the others aside. There the columns are moved to the end one by one in
+                // the wanted order (Mono takes an index past the last column as the end).
+                foreach (DataRowView dr in dv)
+                {
+                    colName = dr["Name"].ToString();
+                    if (dgv.Columns.Contains(colName) && dgv.Columns[colName].DisplayIndex != Convert.ToInt32(dr["DisplayIndex"].ToString()))
+                    {
+                        foreach (DataRowView row in dv)
+                        {
+                            if (dgv.Columns.Contains(row["Name"].ToString()))
+                                dgv.Columns[row["Name"].ToString()].DisplayIndex = dgv.Columns.Count;
+                        }
+                        break;
+                    }
+                }
             }
             catch (Exception e)
             {

@@ -23,6 +23,15 @@ namespace ZalnoDor
         public bool BorderEnable = false;	// For positive / negative price border.
 
         /// <summary>
+        /// The cell shows the price text it is given; the grid formats the value as a string
+        /// before Paint (a base cell has no formatted type, and formatting would fail).
+        /// </summary>
+        public override Type FormattedValueType
+        {
+            get { return typeof(string); }
+        }
+
+        /// <summary>
         /// Recomputes colours, alignment and the inner box from the flags. A quote price takes
         /// priority over every other flag. An average price comes next, then day low, day high and
         /// focus, in that order. Call it after changing any flag, because Paint only reads the

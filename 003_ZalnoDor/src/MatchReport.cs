@@ -547,8 +547,9 @@ namespace ZalnoDor
                                             PublicVar.FillDebugLog(dealDetail.OrderNo + "-" + dealDetail.MatchNo + "停利>>" + "成交價:" + matchedPrice + ",停利價:" + newPriceStopProfit + ", BS=" + dealDetail.Side);
                                             // The take-profit is sent right away as an ROD limit
                                             // order on the opposite side, for this fill's
-                                            // quantity.
-                                            PublicVar.tct.TradeStopOrder(comm, OrderModeEnum.None,
+                                            // quantity, and tracked as the take-profit of this
+                                            // fill so that either side's fill reduces the other.
+                                            PublicVar.tct.TradeStopOrder(comm, OrderModeEnum.StopProfit,
                                             dealDetail.Company,
                                             dealDetail.Account,
                                             dealDetail.Trader,

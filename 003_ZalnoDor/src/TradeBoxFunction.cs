@@ -107,6 +107,8 @@ namespace ZalnoDor
                 // column holds the value that orders use.
                 LanverelDataGridViewColumn col = new LanverelDataGridViewColumn();
                 col.Name = "QuoteView";
+                // The cell draws its text itself, but the grid formats the value first: Mono needs its type.
+                col.ValueType = typeof(string);
                 dgvTradeBox.Columns.Add(col);
                 dgvTradeBox.Columns["QuoteView"].HeaderText = ((Variables.UI_Language == "en-US") ? "Price" : "價位");
                 dgvTradeBox.Columns["QuoteView"].Width = 40;
@@ -168,6 +170,8 @@ namespace ZalnoDor
 
                 LanverelDataGridViewColumn col = new LanverelDataGridViewColumn();
                 col.Name = "QuoteView";
+                // The cell draws its text itself, but the grid formats the value first: Mono needs its type.
+                col.ValueType = typeof(string);
                 dgvTradeBox.Columns.Add(col);
                 dgvTradeBox.Columns["QuoteView"].HeaderText = "價位";
                 dgvTradeBox.Columns["QuoteView"].Width = 40;

@@ -1152,7 +1152,9 @@ namespace ZalnoDor
         }
         public void CancelByOrderNo(string Company, string Account, string OrderNo, string ComID, string BS)
         {
-            CancelByOrderNo(Company, Account, "", OrderNo, ComID, BS);
+            // The caller has no trader; the order's own row gives it (a trader's cancel is matched on it).
+            DataRow order = PublicVar.dsTrade.Tables[PublicVar.TradeTableList.order.ToString()].Rows.Find(new object[] { Company, Account, OrderNo });
+            CancelByOrderNo(Company, Account, order == null ? "" : order["Trader"].ToString(), OrderNo, ComID, BS);
                 
         }
         public void CancelByOrderNo(string Company, string Account, string Trader, string OrderNo, string ComID, string BS)

@@ -612,6 +612,20 @@ namespace ZalnoDor
             }
         }
 
+        private void frmBasicQuoteBoard_Load(object sender, EventArgs e)
+        {
+            // Mono rebinds the grid when the form is first shown, which brings back the column
+            // names as headers and shows YM2 again; both are set once more as the constructor did.
+            for (int i = 0; i < dgvQuoteBoard.Columns.Count; i++)
+            {
+                dgvQuoteBoard.Columns[i].HeaderText = DT_Quotes.Columns[i].Caption;
+            }
+            if (!bDualMonth && dgvQuoteBoard.Columns.Contains("YM2"))
+            {
+                dgvQuoteBoard.Columns["YM2"].Visible = false;
+            }
+        }
+
         private void dgvQuoteBoard_SelectionChanged(object sender, EventArgs e)
         {
             // The board never keeps a highlighted row, so quote colors stay visible.
@@ -718,6 +732,7 @@ namespace ZalnoDor
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "frmBasicQuoteBoard";
             this.Text = "frmBasicQuoteBoard";
+            this.Load += new System.EventHandler(this.frmBasicQuoteBoard_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgvQuoteBoard)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvCmd)).EndInit();
             this.splitContainer1.Panel1.ResumeLayout(false);

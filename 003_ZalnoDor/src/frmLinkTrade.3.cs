@@ -265,6 +265,7 @@ namespace ZalnoDor
                                                 // then ends the whole click, so no later ladder gets
                                                 // an order.
                                                 rateOrder = Convert.ToDouble(rateQty / udRateQty0.Value);
+                                                TBitem[0].Qty = Convert.ToInt32(upQty0.Value);
                                                 break;
                                             case 1:
                                                 if (!chkEnable1.Checked)
@@ -276,6 +277,7 @@ namespace ZalnoDor
                                                 linkTick = Convert.ToInt32(udRateTick1.Value);
                                                 linkIdx = 1;
                                                 rateOrder = Convert.ToDouble(rateQty / udRateQty1.Value);
+                                                TBitem[1].Qty = Convert.ToInt32(upQty1.Value);
                                                 break;
                                             case 2:
                                                 if (!chkEnable2.Checked)
@@ -287,6 +289,7 @@ namespace ZalnoDor
                                                 linkTick = Convert.ToInt32(udRateTick2.Value);
                                                 linkIdx = 2;
                                                 rateOrder = Convert.ToDouble(rateQty / udRateQty2.Value);
+                                                TBitem[2].Qty = Convert.ToInt32(upQty2.Value);
                                                 break;
                                             case 3:
                                                 if (!chkEnable3.Checked)
@@ -298,10 +301,12 @@ namespace ZalnoDor
                                                 linkTick = Convert.ToInt32(udRateTick3.Value);
                                                 linkIdx = 3;
                                                 rateOrder = Convert.ToDouble(rateQty / udRateQty3.Value);
+                                                TBitem[3].Qty = Convert.ToInt32(upQty3.Value);
                                                 break;
                                         }
-                                        // The linked ladder's own Qty is divided by rateOrder and
-                                        // the result is written back into that ladder's Qty. For
+                                        // The linked ladder's quantity (taken afresh from its box
+                                        // above, so repeated clicks do not compound) is divided by
+                                        // rateOrder and the result becomes that ladder's Qty. For
                                         // example, Qty 5 with rateOrder 2 gives 2.5, and
                                         // Math.Round's default to-even rounding makes it 2. A
                                         // result of 0 skips this ladder.

@@ -242,6 +242,8 @@ namespace ZalnoDor
                 TradeBoxFunction.TradeBoxGridViewInit_NonMit(ref dgvTradeBox2);
                 TradeBoxFunction.TradeBoxGridViewInit_NonMit(ref dgvTradeBox3);
                 GlobalFunction.FillAccountToComboBox(cboAccounts);
+                // The account the fill selects is parsed into the ladders, as the other order windows do.
+                cboAccounts_SelectedIndexChanged(null, null);
                 System.Collections.Hashtable ht01 = ixsaFen.Function.ReadConfig(PublicVar.dsFormInfo, FormNo, Name);
                 if (ht01.Count > 0)
                 {

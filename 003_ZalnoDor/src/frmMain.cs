@@ -1071,7 +1071,7 @@ namespace ZalnoDor
                                     }
                                 case "frmTradeList":
                                     {
-                                        frmTradeList frm = new frmTradeList(actNo, comID, queryStatus, areaCode) { Icon = ZalnoDor.Properties.Resources.logo };
+                                        frmTradeList frm = new frmTradeList(actNo, market, queryStatus, areaCode) { Icon = ZalnoDor.Properties.Resources.logo };
                                         frm.FormNo = formno;
                                         frm.Show(this);
                                         frm.SetPosition(Left, Top, Width, Height);
@@ -1163,6 +1163,7 @@ namespace ZalnoDor
                                         frmOrderSummary frm = new frmOrderSummary(actNo, market) { Icon = ZalnoDor.Properties.Resources.logo };
                                         frm.FormNo = formno;
                                         frm.Show(this);
+                                        frm.SetPosition(Left, Top, Width, Height);
                                     }
                                     break;
                                 case "frmTimeOrder":
@@ -1183,6 +1184,7 @@ namespace ZalnoDor
                                         frmOffsetDetail frm = new frmOffsetDetail(actNo, areaCode, market) { Icon = ZalnoDor.Properties.Resources.logo };
                                         frm.FormNo = formno;
                                         frm.Show(this);
+                                        frm.SetPosition(Left, Top, Width, Height);
                                     }
                                     break;
                                 case "frmQuoteBoardHorizontal":
@@ -1475,6 +1477,11 @@ namespace ZalnoDor
                 else if (formType == "frmTimeOrder")
                 {
                     comID = (frm as frmTimeOrder).ComID;
+                }
+                else if (formType == "frmOrderSummary")
+                {
+                    actNo = (frm as frmOrderSummary).Accounts.Key;
+                    market = (frm as frmOrderSummary).Market;
                 }
                 else if (formType == "frmOffsetDetail")
                 {

@@ -702,6 +702,12 @@ namespace ZalnoDor
 
         private void frmQuoteBoardHorizontal_Load(object sender, EventArgs e)
         {
+            // Mono rebinds the grid when the form is first shown, which sets the headers back to
+            // the column names; the captions are copied again as RemoveQuote does.
+            for (int i = 0; i < dgvQuoteBoard.Columns.Count; i++)
+            {
+                this.dgvQuoteBoard.Columns[i].HeaderText = DT_Quotes.Columns[i].Caption;
+            }
         }
 
         private void dgvQuoteBoard_SelectionChanged(object sender, EventArgs e)

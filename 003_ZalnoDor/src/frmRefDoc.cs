@@ -40,6 +40,12 @@ namespace ZalnoDor
                 {
                     txtDoc.Text = File.ReadAllText(url);
                 }
+                else if (Environment.OSVersion.Platform == PlatformID.Unix)
+                {
+                    // Mono hands an address to no viewer by itself; xdg-open is the desktop's one.
+                    Process.Start("xdg-open", url);
+                    txtDoc.Text = "操作手冊已開啟: " + url;
+                }
                 else
                 {
                     Process.Start(url);

@@ -509,13 +509,13 @@ namespace ZalnoDor
 
                 if (dtDetailFormSetting.Columns.Contains("ColumnTimeWidth") && dtDetailFormSetting.Columns.Contains("ColumnBidWidth") && dtDetailFormSetting.Columns.Contains("ColumnAskWidth") && dtDetailFormSetting.Columns.Contains("ColumnMatchWidth") && dtDetailFormSetting.Columns.Contains("ColumnChgWidth") && dtDetailFormSetting.Columns.Contains("ColumnMatchQtyWidth") && dtDetailFormSetting.Columns.Contains("ColumnTotalQtyWidth"))
                 {
-                    dgvTickTable.Columns["ColumnTime"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnTimeWidth"].ToString());
-                    dgvTickTable.Columns["ColumnBestBid"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnBidWidth"].ToString());
-                    dgvTickTable.Columns["ColumnBestAsk"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnAskWidth"].ToString());
-                    dgvTickTable.Columns["ColumnMatch"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnMatchWidth"].ToString());
-                    dgvTickTable.Columns["ColumnChgPts"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnChgWidth"].ToString());
-                    dgvTickTable.Columns["ColumnMatchQty"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnMatchQtyWidth"].ToString());
-                    dgvTickTable.Columns["ColumnTotalQty"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnTotalQtyWidth"].ToString());
+                    dgvTickTable.Columns["columnTime"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnTimeWidth"].ToString());
+                    dgvTickTable.Columns["columnBestBid"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnBidWidth"].ToString());
+                    dgvTickTable.Columns["columnBestAsk"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnAskWidth"].ToString());
+                    dgvTickTable.Columns["columnMatch"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnMatchWidth"].ToString());
+                    dgvTickTable.Columns["columnChgPts"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnChgWidth"].ToString());
+                    dgvTickTable.Columns["columnMatchQty"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnMatchQtyWidth"].ToString());
+                    dgvTickTable.Columns["columnTotalQty"].Width = Convert.ToInt16(dtDetailFormSetting.Rows[0]["ColumnTotalQtyWidth"].ToString());
                 }
 
                 if (dtDetailFormSetting.Columns.Contains("SplitWidth"))
@@ -555,13 +555,13 @@ namespace ZalnoDor
             drDetailFormInsert["FontSize"] = dgvTickTable.Font.SizeInPoints;
             drDetailFormInsert["FontBold"] = dgvTickTable.Font.Bold;
             drDetailFormInsert["FontItalic"] = dgvTickTable.Font.Italic;
-            drDetailFormInsert["ColumnTimeWidth"] = dgvTickTable.Columns["ColumnTime"].Width;
-            drDetailFormInsert["ColumnBidWidth"] = dgvTickTable.Columns["ColumnBestBid"].Width;
-            drDetailFormInsert["ColumnAskWidth"] = dgvTickTable.Columns["ColumnBestAsk"].Width;
-            drDetailFormInsert["ColumnMatchWidth"] = dgvTickTable.Columns["ColumnMatch"].Width;
-            drDetailFormInsert["ColumnChgWidth"] = dgvTickTable.Columns["ColumnChgPts"].Width;
-            drDetailFormInsert["ColumnMatchQtyWidth"] = dgvTickTable.Columns["ColumnMatchQty"].Width;
-            drDetailFormInsert["ColumnTotalQtyWidth"] = dgvTickTable.Columns["ColumnTotalQty"].Width;
+            drDetailFormInsert["ColumnTimeWidth"] = dgvTickTable.Columns["columnTime"].Width;
+            drDetailFormInsert["ColumnBidWidth"] = dgvTickTable.Columns["columnBestBid"].Width;
+            drDetailFormInsert["ColumnAskWidth"] = dgvTickTable.Columns["columnBestAsk"].Width;
+            drDetailFormInsert["ColumnMatchWidth"] = dgvTickTable.Columns["columnMatch"].Width;
+            drDetailFormInsert["ColumnChgWidth"] = dgvTickTable.Columns["columnChgPts"].Width;
+            drDetailFormInsert["ColumnMatchQtyWidth"] = dgvTickTable.Columns["columnMatchQty"].Width;
+            drDetailFormInsert["ColumnTotalQtyWidth"] = dgvTickTable.Columns["columnTotalQty"].Width;
             // A splitter distance of 0 is the collapsed settings area, and it is restored as such.
             drDetailFormInsert["SplitWidth"] = splitContainer1.SplitterDistance;
 

@@ -15,8 +15,8 @@ namespace ZalnoDor.Controls
         /// </summary>
         public delegate void FiveQuoteGridMouseDownEventHandle(string  symbol, double price, bool isBidSide);
         public event FiveQuoteGridMouseDownEventHandle onMouseDownEvent;
-        static BasicQuote  _bq;
-        static bool bClose;
+        BasicQuote  _bq;
+        bool bClose;
         /// <summary>
         /// Column 0 holds the last quantity seen for each of the five levels, column 1 the flash
         /// countdown that the timer decreases to 0.

@@ -201,6 +201,14 @@ namespace ZalnoDor.Query
             }
             // 再設定 tableLayoutPanel1 裡面的寬度設定
             tableLayoutPanel1.ColumnStyles[1].Width = 95;
+            // The first row set in InitPriceList is not scrolled to under Mono; moving the current
+            // cell six rows below the centre and then onto it scrolls the centre into the middle.
+            int first = dgvPriceList.FirstDisplayedScrollingRowIndex;
+            if (first > 0)
+            {
+                dgvPriceList.CurrentCell = dgvPriceList.Rows[Math.Min(first + 11, dgvPriceList.RowCount - 1)].Cells[0];
+                dgvPriceList.CurrentCell = dgvPriceList.Rows[first + 5].Cells[0];
+            }
         }
 
         /// <summary>

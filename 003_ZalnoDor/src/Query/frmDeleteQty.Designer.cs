@@ -110,6 +110,7 @@ namespace ZalnoDor.Query
             this.txtQty.Text = "1";
             this.txtQty.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.txtQty.Enter += new System.EventHandler(this.txtQty_Enter);
+            this.txtQty.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtQty_KeyDown);
             // 
             // btnOK
             // 
@@ -142,9 +143,7 @@ namespace ZalnoDor.Query
             // 
             // frmDeleteQty
             // 
-            this.AcceptButton = this.btnOK;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
-            this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(224, 124);
             this.Controls.Add(this.labMessage);
             this.Controls.Add(this.btnCancel);
@@ -158,12 +157,14 @@ namespace ZalnoDor.Query
             this.Controls.Add(this.labComView);
             this.Controls.Add(this.label1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmDeleteQty";
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "減量";
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.frmDeleteQty_KeyDown);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -66,5 +66,17 @@ namespace ZalnoDor.Query
         {
             txtQty.SelectAll();
         }
+
+        private void txtQty_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Return)
+                btnOK_Click(sender, e);
+        }
+
+        private void frmDeleteQty_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Escape)
+                this.DialogResult = DialogResult.Cancel;
+        }
     }
 }

@@ -306,7 +306,7 @@ namespace ZalnoDor.Query
                     dgvData.Columns[i].SortMode = DataGridViewColumnSortMode.NotSortable;
                 }
 
-                dgvData.Font = PublicVar.ps.OIFont;
+                dgvData.Font = PublicVar.ps.OffsetDetailFont;
                 dgvData.AutoResizeRows();
             }
             catch (Exception ex)

@@ -84,8 +84,7 @@ namespace ZalnoDor.Query
             // 
             // btnTopMost
             // 
-            this.btnTopMost.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnTopMost.Location = new System.Drawing.Point(758, 5);
+            this.btnTopMost.Location = new System.Drawing.Point(595, 5);
             this.btnTopMost.Name = "btnTopMost";
             this.btnTopMost.Size = new System.Drawing.Size(38, 24);
             this.btnTopMost.TabIndex = 5;

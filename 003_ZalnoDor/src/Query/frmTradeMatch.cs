@@ -167,6 +167,8 @@ namespace ZalnoDor.Query
             }
             if (!string.IsNullOrEmpty(argComID))
                 filter += " and ComID='" + argComID.Replace("'", "''") + "'";
+            // 國內成交回報不帶成交均價
+            dgvData.Columns["AvgPrice"].Visible = AreaCode == "O";
             return filter;
         }
 

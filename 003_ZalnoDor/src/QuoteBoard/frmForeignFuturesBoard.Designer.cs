@@ -219,6 +219,7 @@ namespace ZalnoDor.QuoteBoard
       this.btnRemove.TabIndex = 9;
       this.btnRemove.Text = "移除";
       this.btnRemove.UseVisualStyleBackColor = true;
+      this.btnRemove.Click += new System.EventHandler(this.btnRemove_Click);
       // 
       // btnAdd
       // 
@@ -228,6 +229,7 @@ namespace ZalnoDor.QuoteBoard
       this.btnAdd.TabIndex = 8;
       this.btnAdd.Text = "增加";
       this.btnAdd.UseVisualStyleBackColor = true;
+      this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
       // 
       // tabSetting_Grid
       // 

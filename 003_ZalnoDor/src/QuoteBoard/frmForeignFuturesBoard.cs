@@ -268,12 +268,24 @@ namespace ZalnoDor.QuoteBoard
     }
     private void AddSelectProduct()
     {
-      
+      // 增加 puts the contract chosen in the list on the board, as a double-click on it does.
+      listAll_MouseDoubleClick(btnAdd, null);
     }
 
     private void RemoveSelectProduct()
     {
-      
+      // 移除 takes the chosen board entry off, as a double-click on it does.
+      listSelected_MouseDoubleClick(btnRemove, null);
+    }
+
+    private void btnAdd_Click(object sender, EventArgs e)
+    {
+      AddSelectProduct();
+    }
+
+    private void btnRemove_Click(object sender, EventArgs e)
+    {
+      RemoveSelectProduct();
     }
 
     private void tabQuoteBoard_MouseDown(object sender, MouseEventArgs e)

@@ -830,7 +830,7 @@ namespace ZalnoDor.TradeBox
             // frmBasketTradeSetting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(410, 279);
             this.ControlBox = false;
             this.Controls.Add(this.groupBox3);
