@@ -21,16 +21,6 @@ namespace ZalnoDor
         public bool isDownWard = false;
         public int Pad = 0;
         public bool BorderEnable = false;	// For positive / negative price border.
-
-        /// <summary>
-        /// The cell shows the price text it is given; the grid formats the value as a string
-        /// before Paint (a base cell has no formatted type, and formatting would fail).
-        /// </summary>
-        public override Type FormattedValueType
-        {
-            get { return typeof(string); }
-        }
-
         /// <summary>
         /// Recomputes colours, alignment and the inner box from the flags. A quote price takes
         /// priority over every other flag. An average price comes next, then day low, day high and

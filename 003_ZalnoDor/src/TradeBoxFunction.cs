@@ -1539,6 +1539,21 @@ namespace ZalnoDor
         }
 
         /// <summary>
+        /// Scrolls the ladder so row is the first one shown below the totals row. Mono's grid only
+        /// stores FirstDisplayedScrollingRowIndex; it scrolls to the current cell, so the current
+        /// cell is moved to the last row of that view (it comes into view at the bottom) and then
+        /// to row (at the top, if it is above the view).
+        /// </summary>
+        private static void ShowFirstRow(LanverelDataGridView dgvTradeBox, int row)
+        {
+            dgvTradeBox.FirstDisplayedScrollingRowIndex = row;
+            int col = dgvTradeBox.Columns["QuoteView"].Index;
+            int last = Math.Min(row + dgvTradeBox.DisplayedRowCount(false) - 2, dgvTradeBox.RowCount - 1);
+            dgvTradeBox.CurrentCell = dgvTradeBox[col, last];
+            dgvTradeBox.CurrentCell = dgvTradeBox[col, row];
+        }
+
+        /// <summary>
         /// 送最後現價給中間列
         /// </summary>
         /// <param name="TradeInfo"></param>
@@ -1585,12 +1600,12 @@ namespace ZalnoDor
                     if (firstQuote)
                     {
                         //開啟時第一筆置中
-                        dgvTradeBox.FirstDisplayedScrollingRowIndex = newDisplaingRow;
+                        ShowFirstRow(dgvTradeBox, newDisplaingRow);
                     }
                     else if (PublicVar.fn.QuoteDisplayMode == ModeType.Center)
                     {
                         ////報價中間行置中
-                        dgvTradeBox.FirstDisplayedScrollingRowIndex = newDisplaingRow;
+                        ShowFirstRow(dgvTradeBox, newDisplaingRow);
                     }
                     else
                     {
@@ -1599,11 +1614,11 @@ namespace ZalnoDor
                         // visible row it becomes the last visible row.
                         if (index < dgvTradeBox.FirstDisplayedScrollingRowIndex)
                         {
-                            dgvTradeBox.FirstDisplayedScrollingRowIndex = index;
+                            ShowFirstRow(dgvTradeBox, index);
                         }
                         else if (index >= maxDisplayRow)
                         {
-                            dgvTradeBox.FirstDisplayedScrollingRowIndex = index - displayedRowCount + 1;
+                            ShowFirstRow(dgvTradeBox, index - displayedRowCount + 1);
                         }
                     }
                 }
@@ -1674,7 +1689,7 @@ namespace ZalnoDor
                         newDisplaingRow = 1;
                     }
 
-                    dgvTradeBox.FirstDisplayedScrollingRowIndex = newDisplaingRow;
+                    ShowFirstRow(dgvTradeBox, newDisplaingRow);
 
                 }
             }

@@ -301,9 +301,8 @@ namespace ZalnoDor
                 // Select() returns an array, so rows can be removed from the table while looping.
                 foreach (DataRow dr in PublicVar.dsShortKey.Tables["ShortKey"].Select())
                 {
-                    // Rows are matched by Kind and side only, with no FormNo check, across the
-                    // whole shared table.
-                    if (dr["Kind"].ToString() == "8" && dr["BS"].ToString() == bs)
+                    // Only this bar's rows of the side: Kind B8 with its FormNo in Price.
+                    if (dr["Kind"].ToString() == "B8" && dr["BS"].ToString() == bs && dr["Price"].ToString() == FormNo.ToString())
                     {
                         PublicVar.dsShortKey.Tables["ShortKey"].Rows.Remove(dr);
                     }

@@ -30,7 +30,7 @@ namespace ZalnoDor
         internal string[] HotCommodity = new string[3] { "", "", "" };
         internal string[] HotCommodityAlias = new string[3] { "", "", "" };
 
-        private TradeBoxInfo TradeInfo = null;
+        protected TradeBoxInfo TradeInfo = null;
         private int Pad = 0;
         private int LastPriceRow = -1;    // 最後一個成交價是在那一行
         private int AvgPriceRow = -1;     // 持倉均價最接近的那一行
@@ -47,6 +47,11 @@ namespace ZalnoDor
         /// </summary>
         private bool SettingMIT = false;
         private BasicQuote IndexQuote = null;
+        /// <summary>
+        /// The width the right pane (and its splitter) had when it was hidden, given back when it
+        /// shows again.
+        /// </summary>
+        private int RightPaneWidth = 0;
 
         public frmTradeBox(int formNo)
         {
@@ -154,6 +159,8 @@ namespace ZalnoDor
                     llSelectSpread.Text = TradeBoxFunction.ChangeSpreadData(TBitem);
                 }
                 GlobalFunction.FillAccountToComboBox(cboAccounts);
+                // The account the fill selects is parsed into TBitem, as frmLinkTrade does.
+                cboAccounts_SelectedValueChanged(null, null);
 
                 Hashtable ht01 = ixsaFen.Function.ReadConfig(PublicVar.dsFormInfo, FormNo, Name);
                 if (ht01.Count > 0)
@@ -190,6 +197,7 @@ namespace ZalnoDor
                 }
                 chkShowHotComm_CheckedChanged(chkShowHotComm, null);
                 upQty_ValueChanged(upQty, null);
+                labNetOI_TextChanged(labNetOI, null);
 
                 #region 事件
                 // Subscribed only once the ladder and TBitem are set up, because the handlers
@@ -328,9 +336,12 @@ namespace ZalnoDor
             try
             {
                 bool hide = !splitContainer1.Panel2Collapsed;
-                int paneWidth = splitContainer1.Panel2.Width + splitContainer1.SplitterWidth;
+                if (hide)
+                {
+                    RightPaneWidth = splitContainer1.Panel2.Width + splitContainer1.SplitterWidth;
+                }
                 splitContainer1.Panel2Collapsed = hide;
-                this.Width += hide ? -paneWidth : paneWidth;
+                this.Width += hide ? -RightPaneWidth : RightPaneWidth;
                 tlpLeft.RowStyles[1].Height = hide ? 26 : 0;
                 btnHideRight.Image = hide ? global::ZalnoDor.Properties.Resources.tbright : global::ZalnoDor.Properties.Resources.tbleft;
                 btnHideRight.Text = hide ? "◄" : "►";
@@ -386,7 +397,7 @@ namespace ZalnoDor
         /// rebuilds the ladder, requests the quote and loads the position. An unknown symbol leaves
         /// the box without a commodity.
         /// </summary>
-        public void ChangeTradeBoxData(string symbol)
+        public virtual void ChangeTradeBoxData(string symbol)
         {
             try
             {
@@ -556,7 +567,7 @@ namespace ZalnoDor
                 }
                 cb_DTrade.Enabled = dayTrade;
                 UchkDayTrade.Enabled = dayTrade;
-                bool mit = GlobalFunction.GetMITFlag(TBitem.TAccount);
+                bool mit = MITOffered && GlobalFunction.GetMITFlag(TBitem.TAccount);
                 if (!mit && chkMITT.Checked)
                 {
                     chkMITT.Checked = false;
@@ -841,6 +852,14 @@ namespace ZalnoDor
         }
 
         /// <summary>
+        /// The box offers 觸價 to accounts with the MIT flag (frmTradeBox_D offers it to none).
+        /// </summary>
+        protected virtual bool MITOffered
+        {
+            get { return true; }
+        }
+
+        /// <summary>
         /// The MIT columns and the MIT kind, shift and commodity follow the box's MIT state.
         /// </summary>
         private void ShowMITColumns()
@@ -916,7 +935,7 @@ namespace ZalnoDor
         /// <summary>
         /// 舖單: a bid or ask click also sends SpreadAddTickNum orders, SpreadTickGapNum rows apart.
         /// </summary>
-        private void chkSpread_CheckedChanged(object sender, EventArgs e)
+        protected virtual void chkSpread_CheckedChanged(object sender, EventArgs e)
         {
             if (chkSpread.Checked && TBitem.SpreadAddTickNum <= 0)
             {
@@ -1138,6 +1157,15 @@ namespace ZalnoDor
         #region 快速鍵
 
         /// <summary>
+        /// The 舖價 hotkeys (Kind 8, B8) act on both sides here; frmTradeBox_B runs each side from
+        /// its spread bar.
+        /// </summary>
+        protected virtual bool SpreadKeyEnabled(string side)
+        {
+            return true;
+        }
+
+        /// <summary>
         /// Runs the hotkey of Log\ShortKey.xml (TradeBoxFunction.ShortKeyAction); the kinds for the
         /// main window (positions, accounts, switch box) are raised to frmMain from there. With
         /// 數量快速鍵 on, F1..F12 set the quantity to Key1..Key12.
@@ -1150,7 +1178,7 @@ namespace ZalnoDor
                 if (upQty.Focused && ((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9) || e.KeyCode == Keys.Back))
                     return;
                 string key = e.KeyData.ToString().ToUpper();
-                string kind = TradeBoxFunction.ShortKeyAction(ref TBitem, key, upQty.Value.ToString(), TradeInfo);
+                string kind = TradeBoxFunction.ShortKeyAction(ref TBitem, key, upQty.Value.ToString(), TradeInfo, SpreadKeyEnabled("B"), SpreadKeyEnabled("S"));
                 if (kind == "6")
                 {
                     // 設定下單口數

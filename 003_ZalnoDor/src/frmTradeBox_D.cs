@@ -1,46 +1,24 @@
-// Filled by the issue: Trade box variants B, C, D (frmTradeBox_B, frmTradeBox_C, frmTradeBox_D)
 using System;
-using System.Windows.Forms;
 
 namespace ZalnoDor
 {
-    public class frmTradeBox_D : Form
+    /// <summary>
+    /// 閃電下單 of VersionModel D (丁下單匣): frmTradeBox whose layout keeps its hot commodities and
+    /// hidden panes (HotCommodity, HotCommodityAlias, QueryStatus). frmMain neither pushes the MIT
+    /// wizard to it nor counts it among the boxes that keep MIT on, so it offers no 觸價.
+    /// </summary>
+    public class frmTradeBox_D : frmTradeBox
     {
-        internal int FormNo;
-        internal TradeBoxItem TBitem = new TradeBoxItem();
-        internal string QueryStatus = "";
-        internal string[] HotCommodity = new string[3] { "", "", "" };
-        internal string[] HotCommodityAlias = new string[3] { "", "", "" };
-
         public frmTradeBox_D(int formNo)
+            : base(formNo)
         {
-            FormNo = formNo;
-            InitializeComponent();
-        }
-
-        internal bool MITEnable { get; set; }
-
-        internal void SetData(string company, string account, string symbol, int qty, string timeInForce)
-        {
-        }
-
-        internal void SetFormStatus()
-        {
-        }
-
-        private void InitializeComponent()
-        {
-            this.SuspendLayout();
-            // 
-            // frmTradeBox_D
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(300, 600);
+            // frmMain finds the box and its layout rows by this name.
             this.Name = "frmTradeBox_D";
-            this.Text = "閃電下單";
-            this.ResumeLayout(false);
+        }
 
+        protected override bool MITOffered
+        {
+            get { return false; }
         }
     }
 }
