@@ -20,13 +20,18 @@ public class QuoteTests
         Assert.True(done(), "timed out");
     }
 
+    // The futures' underlyings, read when the program's classes start (TX, MX: the index), so written before the body runs.
+    static void WriteProList()
+    {
+        var products = new DataTable("ProList");
+        products.Columns.Add("StockCode"); products.Columns.Add("StockNo"); products.Columns.Add("StockName");
+        products.Rows.Add("CD", "2330", "台積電");
+        new DataSet("ProList") { Tables = { products } }.WriteXml(System.IO.Path.Combine(ProgramFolder.Folder, "ProList.xml"));
+    }
+
     // Logs the quote connection in with frmMain's router on its packages; received gets each package before the router.
     static void ConnectQuotes(List<PackageBase> received)
     {
-        var products = new DataTable("ProList");    // the futures' underlyings, read when the program starts (TX, MX: the index)
-        products.Columns.Add("StockCode"); products.Columns.Add("StockNo"); products.Columns.Add("StockName");
-        products.Rows.Add("CD", "2330", "台積電");
-        new DataSet("ProList") { Tables = { products } }.WriteXml("ProList.xml");
         PublicVar.AppVer = Application.ProductVersion;                          // as frmMain's start sets it
         PublicVar.tct.tfcom = new Smart.TaiFexCom("localhost", 8000, "TDX");  // the product look-ups the quote path makes
         var main = new frmMain();
@@ -43,37 +48,41 @@ public class QuoteTests
     static string NearMonth(string product) => PublicVar.tct.tfcom.GetProcuctDetailList(product).First(d => d.Hot == "Y").ComId;
 
     [Fact]
-    public void SubscriptionFillsTheBasicQuoteWithWhatTheServerSent() => ProgramFolder.Run(() =>
+    public void SubscriptionFillsTheBasicQuoteWithWhatTheServerSent()
     {
-        var received = new List<PackageBase>();
-        ConnectQuotes(received);
-        BasicQuote quote = PublicVar.QM.GetQuote(NearMonth("TXF"), "TIMEX");
-        var events = new List<EventType>();
-        var expected = new List<object>();
-        var actual = new List<object>();
-        // At a tick the book shows the depth sent before it (each move sends its tick, then its depth).
-        quote.onQuoteEvent += (type, q) =>
+        WriteProList();
+        ProgramFolder.Run(() =>
         {
-            events.Add(type);
-            PackageBase last = received.Last();
-            PI20080 depth = received.OfType<PI20080>().LastOrDefault();
-            if (type == EventType.IndexQuoteArrived)
+            var received = new List<PackageBase>();
+            ConnectQuotes(received);
+            BasicQuote quote = PublicVar.QM.GetQuote(NearMonth("TXF"), "TIMEX");
+            var events = new List<EventType>();
+            var expected = new List<object>();
+            var actual = new List<object>();
+            // At a tick the book shows the depth sent before it (each move sends its tick, then its depth).
+            quote.onQuoteEvent += (type, q) =>
             {
-                expected.Add(last is PI31011 weighted ? weighted.IDX[0].VALUE : ((PI31026)last).IDX[0].LastIndex);
-                actual.Add((long)Math.Round(q.IndexPrice * 100));
-            }
-            if (type != EventType.MatchEvent || !(last is PI20020 tick) || depth == null) return;
-            expected.Add((tick.Price, tick.MatchQuantity, tick.MatchTotalQty, tick.Price - received.OfType<PI20026>().First().ReferencePrice,
-                string.Join(",", depth.BUY_DEPTH.Concat(depth.SELL_DEPTH).Select(l => l.PRICE + "x" + l.QUANTITY)),
-                depth.BUY_DEPTH.Sum(l => l.QUANTITY), depth.SELL_DEPTH.Sum(l => l.QUANTITY)));
-            actual.Add(((decimal)q.LastPrice, q.LastQty, q.TotalQty, q.UpDownPts,
-                string.Join(",", q.BidPrice.Zip(q.BidQty, (p, n) => p + "x" + n).Concat(q.AskPrice.Zip(q.AskQty, (p, n) => p + "x" + n))),
-                q.BidTotalQty, q.AskTotalQty));
-        };
-        Pump(() => actual.Count >= 5 && events.Contains(EventType.IndexQuoteArrived));
-        Assert.Equal(expected, actual);
-        Assert.Contains(EventType.BestPriceEvent, events);
-    });
+                events.Add(type);
+                PackageBase last = received.Last();
+                PI20080 depth = received.OfType<PI20080>().LastOrDefault();
+                if (type == EventType.IndexQuoteArrived)
+                {
+                    expected.Add(last is PI31011 weighted ? weighted.IDX[0].VALUE : ((PI31026)last).IDX[0].LastIndex);
+                    actual.Add((long)Math.Round(q.IndexPrice * 100));
+                }
+                if (type != EventType.MatchEvent || !(last is PI20020 tick) || depth == null) return;
+                expected.Add((tick.Price, tick.MatchQuantity, tick.MatchTotalQty, tick.Price - received.OfType<PI20026>().First().ReferencePrice,
+                    string.Join(",", depth.BUY_DEPTH.Concat(depth.SELL_DEPTH).Select(l => l.PRICE + "x" + l.QUANTITY)),
+                    depth.BUY_DEPTH.Sum(l => l.QUANTITY), depth.SELL_DEPTH.Sum(l => l.QUANTITY)));
+                actual.Add(((decimal)q.LastPrice, q.LastQty, q.TotalQty, q.UpDownPts,
+                    string.Join(",", q.BidPrice.Zip(q.BidQty, (p, n) => p + "x" + n).Concat(q.AskPrice.Zip(q.AskQty, (p, n) => p + "x" + n))),
+                    q.BidTotalQty, q.AskTotalQty));
+            };
+            Pump(() => actual.Count >= 5 && events.Contains(EventType.IndexQuoteArrived));
+            Assert.Equal(expected, actual);
+            Assert.Contains(EventType.BestPriceEvent, events);
+        });
+    }
 
     // A side of the depth is stored as the symbol's best five and raised while it holds quantity or when it changes;
     // a side that stays empty is not raised again.

@@ -1542,12 +1542,17 @@ namespace ZalnoDor
         /// Scrolls the ladder so row is the first one shown below the totals row. Mono's grid only
         /// stores FirstDisplayedScrollingRowIndex; it scrolls to the current cell, so the current
         /// cell is moved to the last row of that view (it comes into view at the bottom) and then
-        /// to row (at the top, if it is above the view).
+        /// to row (at the top, if it is above the view), in the first column, so nothing scrolls
+        /// sideways.
         /// </summary>
         private static void ShowFirstRow(LanverelDataGridView dgvTradeBox, int row)
         {
             dgvTradeBox.FirstDisplayedScrollingRowIndex = row;
-            int col = dgvTradeBox.Columns["QuoteView"].Index;
+            int col = 0;
+            while (!dgvTradeBox.Columns[col].Visible)
+            {
+                col++;
+            }
             int last = Math.Min(row + dgvTradeBox.DisplayedRowCount(false) - 2, dgvTradeBox.RowCount - 1);
             dgvTradeBox.CurrentCell = dgvTradeBox[col, last];
             dgvTradeBox.CurrentCell = dgvTradeBox[col, row];

@@ -153,14 +153,20 @@ namespace ZalnoDor
                 cbPositionEffect.SelectedIndex = 0;
                 UcbPositionEffect.SelectedIndex = 0;
                 TradeBoxFunction.TradeBoxGridViewInit(ref dgvTradeBox);
+                // The six small quantity buttons in their order, one per column.
+                Button[] hotKeyButtons = new Button[] { btn_QtyHotKey1, btn_QtyHotKey2, btn_QtyHotKey3, btn_QtyHotKey4, btn_QtyHotKey5, btn_QtyHotKey6 };
+                for (int i = 0; i < hotKeyButtons.Length; i++)
+                {
+                    tlpQtyHotKey.SetCellPosition(hotKeyButtons[i], new TableLayoutPanelCellPosition(i, 0));
+                }
                 SetUserDefine();
                 if (TBitem.SpreadAddTickNum > 0)
                 {
                     llSelectSpread.Text = TradeBoxFunction.ChangeSpreadData(TBitem);
                 }
                 GlobalFunction.FillAccountToComboBox(cboAccounts);
-                // The account the fill selects is parsed into TBitem, as frmLinkTrade does.
-                cboAccounts_SelectedValueChanged(null, null);
+                // The list's first account, in case filling the list raised no change with it.
+                cboAccounts_SelectedValueChanged(cboAccounts, null);
 
                 Hashtable ht01 = ixsaFen.Function.ReadConfig(PublicVar.dsFormInfo, FormNo, Name);
                 if (ht01.Count > 0)
@@ -290,6 +296,8 @@ namespace ZalnoDor
             tlpLeft.RowStyles[5].Height = PublicVar.fn.IndexPriceShown ? 36 : 0;
             tlpLeft.RowStyles[2].Height = tlpInfo.RowStyles[0].Height + tlpInfo.RowStyles[1].Height + tlpInfo.RowStyles[2].Height;
             tlpLeft.RowStyles[7].Height = PublicVar.fn.ShowClockInTradeBox ? 18 : 0;
+            // The upper copies of the right pane's boxes show only while that pane is hidden.
+            tlpLeft.RowStyles[1].Height = splitContainer1.Panel2Collapsed ? 26 : 0;
         }
 
         /// <summary>
@@ -443,6 +451,7 @@ namespace ZalnoDor
                     this.Text = TBitem.ComInfo.ComNameDisplay + " 閃電下單";
                     udPrice.DecimalPlaces = TBitem.ComInfo.DotLen;
                     udPrice.Increment = Convert.ToDecimal(TBitem.ComInfo.Tick);
+                    udPrice.Value = 0;    // the first quote of the commodity fills it
                     chkProtectedCmd.Checked = PublicVar.isProtectedSymbol(TBitem.Symbol);
 
                     TradeInfo = new TradeBoxInfo(TBitem.Company, TBitem.Actno, TBitem.Trader, TBitem.ComInfo);
