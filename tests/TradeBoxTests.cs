@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -92,6 +91,8 @@ public class TradeBoxTests
         double price = box.TBitem.LastMatchPrice;
         Click(ladder, "MITBQty", Row(ladder, price));
         Assert.Equal(1, MITTrade.MIT.dtMitTrade.Rows.Count);
+        // The market trades at that price again (a tick through the program's quote path, as frmMain's router hands it on).
+        QuoteReport.SetQuote(new Package.PI20020 { Symbol = box.TBitem.Symbol, Market = 'F', Price = (decimal)price, MatchQuantity = 1 });
         Wait(() => Orders.Rows.Count == 1);
         DataRow mit = MITTrade.MIT.dtMitTrade.Rows[0];
         Assert.Equal((0, "B", 1), (Convert.ToInt32(mit["OrdQty"]), (string)Orders.Rows[0]["BS"], Convert.ToInt32(Orders.Rows[0]["OrderQty"])));
@@ -111,6 +112,39 @@ public class TradeBoxTests
         Wait(() => MainProgramTests.Messages(main).Any(m => m.Contains("超過漲跌停")));
         Assert.Contains(MainProgramTests.Messages(main), m => m.Contains("口數設定錯誤"));
         Assert.Equal(0, Orders.Rows.Count);
+    });
+
+    [Fact]
+    public void HotKeysOfTheShortKeyTableSetTheQuantityAndSendAMarketOrder() => ProgramFolder.Run(() =>
+    {
+        frmTradeBox box = OpenBox(out frmMain main);
+        DataTable keys = PublicVar.dsShortKey.Tables["ShortKey"];
+        foreach (var (key, kind, qty) in new[] { ("F6", "6", 4), ("F5", "1", 1) })   // 設定口數 4, 市價買進
+        {
+            DataRow row = keys.NewRow();
+            row["SKey"] = key; row["Kind"] = kind; row["BS"] = "B"; row["Qty"] = qty; row["Price"] = 0; row["Condition"] = "IOC";
+            keys.Rows.Add(row);
+        }
+        MethodInfo keyUp = typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic);
+        keyUp.Invoke(box, new object[] { new KeyEventArgs(Keys.F6) });
+        Assert.Equal(4, Find<NumericUpDown>(box, "upQty").Value);
+        keyUp.Invoke(box, new object[] { new KeyEventArgs(Keys.F5) });
+        Wait(() => Orders.Rows.Count == 1);
+        Assert.Equal(("B", 4), ((string)Orders.Rows[0]["BS"], Convert.ToInt32(Orders.Rows[0]["OrderQty"])));
+    });
+
+    [Fact]
+    public void ANewBoxStartsWithTheSettingsTheLastOneClosedWith() => ProgramFolder.Run(() =>
+    {
+        frmTradeBox box = OpenBox(out frmMain main);
+        PublicVar.fn.SaveTradeBoxItems = true;      // 保留下單匣設定
+        Find<NumericUpDown>(box, "upQty").Value = 5;
+        Find<RadioButton>(box, "rb_IOC").Checked = true;
+        box.Close();                                // Export\TradeBox.xml
+        MainProgramTests.Item(main, "閃電下單ToolStripMenuItem1").PerformClick();
+        frmTradeBox next = Application.OpenForms.OfType<frmTradeBox>().Last();
+        Assert.Equal((5, "IOC", "F0020009800001"), (next.TBitem.Qty, next.TBitem.TimeInForce, next.TBitem.TAccount.Key));
+        Assert.Equal((box.Left + 5, box.Top + 5), (next.Left, next.Top));   // a new box opens just beside the last one
     });
 
     /// <summary>
@@ -161,6 +195,6 @@ public class TradeBoxTests
         Click(ladder, "OrdSQty", Row(ladder, high - 10));
         Wait(() => (string)Orders.Rows[0]["Status"] == "完全刪單");
         Assert.Equal(1, Orders.Rows.Count);
-        Assert.Equal(0, Orders.Select("BS='B'").Length);
+        Assert.Empty(Orders.Select("BS='B'"));
     });
 }
