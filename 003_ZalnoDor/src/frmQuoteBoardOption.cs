@@ -146,26 +146,34 @@ namespace ZalnoDor
         }
 
         /// <summary>
-        /// Writes a contract's quote into its strike's row, on the call or the put side. The
-        /// change is red with ▲ above the reference price and green with ▼ below it.
+        /// Writes a contract's quote into its strike's row, on the call or the put side.
         /// </summary>
         private void ShowQuote(BasicQuote quote, EventType type)
         {
             int row;
             if (quote.CB == null || !StrikeRows.TryGetValue(quote.CB.ComStrikePrice, out row))
                 return;
-            bool call = quote.CB.ComCP == 'C';
+            ShowChainQuote(dgvOption, row, quote.CB.ComCP == 'C', quote, type);
+        }
+
+        /// <summary>
+        /// Writes a contract's quote into a strike's row of an option chain grid (the columns of this
+        /// board, also used by the foreign option board), on the call or the put side. The change is
+        /// red with ▲ above the reference price and green with ▼ below it.
+        /// </summary>
+        internal static void ShowChainQuote(DataGridView dgvOption, int row, bool call, BasicQuote quote, EventType type)
+        {
             // A depth update changes the bid and ask, a trade the rest; a snapshot changes all.
             if (type != EventType.MatchEvent)
             {
-                SetValue(call ? colCallBid.Index : colPutBid.Index, row, quote.BidPrice[0]);
-                SetValue(call ? colCallAsk.Index : colPutAsk.Index, row, quote.AskPrice[0]);
+                SetValue(dgvOption[call ? "colCallBid" : "colPutBid", row], quote.BidPrice[0]);
+                SetValue(dgvOption[call ? "colCallAsk" : "colPutAsk", row], quote.AskPrice[0]);
                 if (type == EventType.BestPriceEvent)
                     return;
             }
-            SetValue(call ? colCallPrice.Index : colPutPrice.Index, row, quote.LastPrice);
-            SetValue(call ? colCallTotalQty.Index : colPutTotalQty.Index, row, quote.TotalQty);
-            DataGridViewCell upDown = dgvOption[call ? colCallUpDown.Index : colPutUpDown.Index, row];
+            SetValue(dgvOption[call ? "colCallPrice" : "colPutPrice", row], quote.LastPrice);
+            SetValue(dgvOption[call ? "colCallTotalQty" : "colPutTotalQty", row], quote.TotalQty);
+            DataGridViewCell upDown = dgvOption[call ? "colCallUpDown" : "colPutUpDown", row];
             if (quote.UpDownPts > 0)
             {
                 upDown.Value = "▲ " + quote.UpDownPts.ToString("0.##");
@@ -186,10 +194,10 @@ namespace ZalnoDor
         /// <summary>
         /// Sets a cell only when its value changes, as the depth updates come a level at a time.
         /// </summary>
-        private void SetValue(int column, int row, object value)
+        private static void SetValue(DataGridViewCell cell, object value)
         {
-            if (!value.Equals(dgvOption[column, row].Value))
-                dgvOption[column, row].Value = value;
+            if (!value.Equals(cell.Value))
+                cell.Value = value;
         }
 
         private void bq_onQuoteEvent(EventType type, BasicQuote quote)

@@ -168,8 +168,7 @@ namespace ZalnoDor.QuoteBoard
     }
 
     /// <summary>
-    /// Writes a contract's quote into its strike's row on the call or the put side; the change is
-    /// red with ▲ above the reference price and green with ▼ below it.
+    /// Writes a contract's quote into its strike's row on the call or the put side.
     /// </summary>
     private void ShowQuote(BasicQuote quote, EventType type)
     {
@@ -177,42 +176,7 @@ namespace ZalnoDor.QuoteBoard
       int row;
       if (!QuoteCells.TryGetValue(quote, out cell) || !StrikeRows.TryGetValue(cell.Key, out row))
         return;
-      bool call = cell.Value;
-      // A depth update changes the bid and ask, a trade the rest; a snapshot changes all.
-      if (type != EventType.MatchEvent)
-      {
-          SetValue(call ? colCallBid.Index : colPutBid.Index, row, quote.BidPrice[0]);
-          SetValue(call ? colCallAsk.Index : colPutAsk.Index, row, quote.AskPrice[0]);
-          if (type == EventType.BestPriceEvent)
-              return;
-      }
-      SetValue(call ? colCallPrice.Index : colPutPrice.Index, row, quote.LastPrice);
-      SetValue(call ? colCallTotalQty.Index : colPutTotalQty.Index, row, quote.TotalQty);
-      DataGridViewCell upDown = dgvOption[call ? colCallUpDown.Index : colPutUpDown.Index, row];
-      if (quote.UpDownPts > 0)
-      {
-        upDown.Value = "▲ " + quote.UpDownPts.ToString("0.##");
-        upDown.Style.ForeColor = Color.Red;
-      }
-      else if (quote.UpDownPts < 0)
-      {
-        upDown.Value = "▼ " + Math.Abs(quote.UpDownPts).ToString("0.##");
-        upDown.Style.ForeColor = Color.Green;
-      }
-      else
-      {
-        upDown.Value = " - ";
-        upDown.Style.ForeColor = Color.Black;
-      }
-    }
-
-    /// <summary>
-    /// Sets a cell only when its value changes, as the depth updates come a level at a time.
-    /// </summary>
-    private void SetValue(int column, int row, object value)
-    {
-        if (!value.Equals(dgvOption[column, row].Value))
-            dgvOption[column, row].Value = value;
+      frmQuoteBoardOption.ShowChainQuote(dgvOption, row, cell.Value, quote, type);
     }
 
     void bq_onQuoteEvent(EventType type, BasicQuote quote)
