@@ -102,7 +102,7 @@ namespace ixsaFen
         /// <summary>
         /// Row height in pixels for the ladder grid.
         /// </summary>
-        public int LanverelBoxRowHeight = 22;
+        public int LanverelBoxRowHeight = 18;
         public string LastCommodityName = "TXF";
 
         public System.Drawing.Color MatchBQtyBackColor = System.Drawing.Color.Orange;

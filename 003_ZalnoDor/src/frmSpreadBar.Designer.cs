@@ -60,7 +60,7 @@ namespace ZalnoDor
             // 
             this.btnSwitch1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSwitch1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F);
+            this.btnSwitch1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F);
             this.btnSwitch1.Location = new System.Drawing.Point(0, 0);
             this.btnSwitch1.Margin = new System.Windows.Forms.Padding(0);
             this.btnSwitch1.Name = "btnSwitch1";
@@ -180,7 +180,7 @@ namespace ZalnoDor
             // btnClear1
             // 
             this.btnClear1.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.btnClear1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClear1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClear1.Location = new System.Drawing.Point(0, 400);
             this.btnClear1.Name = "btnClear1";
             this.btnClear1.Size = new System.Drawing.Size(111, 23);
@@ -275,7 +275,7 @@ namespace ZalnoDor
             // 
             this.btnSwitch2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSwitch2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSwitch2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSwitch2.Location = new System.Drawing.Point(0, 3);
             this.btnSwitch2.Margin = new System.Windows.Forms.Padding(0);
             this.btnSwitch2.Name = "btnSwitch2";
@@ -299,7 +299,7 @@ namespace ZalnoDor
             // btnClear2
             // 
             this.btnClear2.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.btnClear2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnClear2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnClear2.Location = new System.Drawing.Point(0, 389);
             this.btnClear2.Name = "btnClear2";
             this.btnClear2.Size = new System.Drawing.Size(111, 23);
@@ -312,7 +312,7 @@ namespace ZalnoDor
             // 
             this.btnSave2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnSave2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnSave2.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnSave2.Location = new System.Drawing.Point(0, 367);
             this.btnSave2.Name = "btnSave2";
             this.btnSave2.Size = new System.Drawing.Size(111, 23);

@@ -83,6 +83,9 @@ namespace ZalnoDor
                     dgv["Tick", i].Selected = false;
                 }
                 dgv.Font = PublicVar.ps.TradeBoxfont;
+                // The rows are lower than the font's line. Mono draws no cell text that does not fit, so the text
+                // box reaches over the row's edges (Windows takes a negative padding as 0 and clips the text).
+                dgv.DefaultCellStyle.Padding = new Padding(0, -10, 0, -10);
             }
             catch (Exception ex)
             {

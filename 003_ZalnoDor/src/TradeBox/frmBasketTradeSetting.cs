@@ -830,7 +830,9 @@ namespace ZalnoDor.TradeBox
             // frmBasketTradeSetting
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            // Text before ClientSize: Mono sizes a window without ControlBox and Text as one without a title bar.
+            this.Text = "批次下單設定";
             this.ClientSize = new System.Drawing.Size(410, 279);
             this.ControlBox = false;
             this.Controls.Add(this.groupBox3);
@@ -840,7 +842,6 @@ namespace ZalnoDor.TradeBox
             this.Controls.Add(this.groupBox1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Name = "frmBasketTradeSetting";
-            this.Text = "批次下單設定";
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
