@@ -24,11 +24,15 @@ for f in JalriTix.exe System.Resources.Extensions.dll; do
     ver="$(csharp -e "print(System.Diagnostics.FileVersionInfo.GetVersionInfo(\"$APP/$f\").FileVersion);")"
     echo "$f,APP,$ver,$(stat -c %s "$APP/$f")" >> "$SERVE/DownloadList.csv"
 done
+# The list's Compress=Y row: the stand-in self-extracting archive, built from stubs/SelfExtract.
+ARCHIVE=stubs/SelfExtract/bin/Debug/net48/SelfExtract.exe
+[ -f "$ARCHIVE" ] || dotnet build stubs/SelfExtract/SelfExtract.csproj
+cp "$ARCHIVE" "$SERVE"
 
 PORT="$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')"
 python3 -m http.server --bind 127.0.0.1 --directory "$SERVE" "$PORT" > "$SERVE.server.log" 2>&1 &
 SERVER=$!
-trap 'kill $SERVER 2>/dev/null; wait $SERVER 2>/dev/null; rm -rf "$SERVE" "$SERVE.server.log"' EXIT
+trap 'kill $SERVER 2>/dev/null; wait $SERVER 2>/dev/null || true; rm -rf "$SERVE" "$SERVE.server.log"' EXIT
 for i in $(seq 50); do
     python3 -c "import urllib.request; urllib.request.urlopen('http://127.0.0.1:$PORT/')" 2>/dev/null && break
     sleep 0.1

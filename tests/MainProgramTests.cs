@@ -16,7 +16,8 @@ public class MainProgramTests
     /// <summary>
     /// Starts frmMain with no saved layout (so no window a former test left open comes back) and logs in through the
     /// stand-in's login dialog as a user does. Returns the main window once the quote login has set it up; when the
-    /// login is refused, the dialog is closed as a user gives up, which closes the program. For ProgramFolder.Run bodies.
+    /// login is refused, the dialog is closed as a user gives up, which ends the program's process. For ProgramFolder.Run
+    /// bodies.
     /// </summary>
     public static frmMain LogIn(string id, string password)
     {
@@ -76,16 +77,16 @@ public class MainProgramTests
     }
 
     [Fact]
-    public void WrongPasswordIsRefused() => ProgramFolder.Run(() =>
+    public void WrongPasswordIsRefusedAndGivingUpEndsTheProgram()
     {
-        string log = @"Log\" + DateTime.Today.ToString("yyyyMMdd") + "Lanverel_Message.log";
-        Delete(log);
-        frmMain main = LogIn("A123456789", "0000");
-        Assert.False(PublicVar.tct.LoginSuccess);
-        Assert.Empty(PublicVar.AccountList);
-        Assert.True(main.IsDisposed);   // giving up at the dialog closes the program
-        Assert.Contains("LOGIN FAIL:[密碼錯誤]", File.ReadAllText(@".\" + log));
-    });
+        ProgramFolder.Run(() =>
+        {
+            LogIn("A123456789", "0000");
+            Assert.Fail("giving up at the dialog did not end the program");
+        });
+        string log = Path.Combine(ProgramFolder.Folder, "Log", DateTime.Today.ToString("yyyyMMdd") + "Lanverel_Message.log");
+        Assert.Contains("LOGIN FAIL:[密碼錯誤]", File.ReadAllText(log));
+    }
 
     // UserDefine.xml without VersionModel: the version stays A; an order flag swaps 下單 for the order submenu.
     [Fact]

@@ -6,6 +6,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Threading.Tasks;
 using JalriTix;
 using Xunit;
@@ -20,8 +21,8 @@ public class UpdaterTests : IDisposable
     public void Dispose() => Directory.Delete(App, true);
 
     // Serves the files on 127.0.0.1, runs the built updater from App with its config pointed there until it closes itself,
-    // and returns the paths the updater asked for.
-    List<string> RunUpdater(Dictionary<string, byte[]> serverFiles)
+    // and returns the paths the updater asked for. RunAP is the program it starts at the end (by default none).
+    List<string> RunUpdater(Dictionary<string, byte[]> serverFiles, string runAP = "NoSuchProgram.exe")
     {
         var probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
@@ -55,7 +56,7 @@ public class UpdaterTests : IDisposable
             File.Copy(Path.Combine(built, "JalriTix.exe"), Path.Combine(App, "JalriTix.exe"), true);
             string config = File.ReadAllText(Path.Combine(built, "JalriTix.exe.config"));
             config = Regex.Replace(config, "(<setting name=\"UpdateURL\"[^>]*>\\s*<value>)[^<]*", "${1}" + url);
-            config = Regex.Replace(config, "(<setting name=\"RunAP\"[^>]*>\\s*<value>)[^<]*", "${1}NoSuchProgram.exe"); // nothing to kill or start
+            config = Regex.Replace(config, "(<setting name=\"RunAP\"[^>]*>\\s*<value>)[^<]*", "${1}" + runAP);
             File.WriteAllText(Path.Combine(App, "JalriTix.exe.config"), config);
             var start = new ProcessStartInfo("mono", "JalriTix.exe") { WorkingDirectory = App, UseShellExecute = false };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
@@ -107,6 +108,47 @@ public class UpdaterTests : IDisposable
         Assert.Equal("版本相同,不需下載", Status("UpToDate.dll"));
         Assert.StartsWith("失敗:", Status("Missing.dll"));
         Assert.DoesNotContain("Memo.txt", File.ReadAllText(Path.Combine(App, "log", "Download.htm"), Encoding.Default));
+    }
+
+    // A Compress=Y row (stubs/SelfExtract, the stand-in self-extracting archive) is downloaded and, after the downloads,
+    // started with -y: it unpacks the file it carries into its folder.
+    [Fact]
+    public void CompressedRowIsUnpackedAfterTheDownloads()
+    {
+        RunUpdater(new Dictionary<string, byte[]>
+        {
+            ["DownloadList.csv"] = Encoding.Default.GetBytes("SelfExtract.exe,APP,,0,Y\n"),
+            ["SelfExtract.exe"] = File.ReadAllBytes(Path.Combine(ProgramFolder.Folder, "SelfExtract.exe")),
+        });
+
+        Assert.Equal("成功", Status("SelfExtract.exe"));
+        Assert.True(Appears(Path.Combine(App, "Unpacked.txt")), "nothing unpacked");
+    }
+
+    // At the end the updater starts RunAP, the main program in its folder, which comes up with its own DLLs (it opens its
+    // message log) and is then ended here.
+    [Fact]
+    public void UpdaterStartsTheMainProgramAtTheEnd()
+    {
+        foreach (string file in Directory.GetFiles(ProgramFolder.Folder))
+            File.Copy(file, Path.Combine(App, Path.GetFileName(file)));
+        Directory.CreateDirectory(Path.Combine(App, "stubdata"));
+        foreach (string file in Directory.GetFiles(Path.Combine(ProgramFolder.Folder, "stubdata")))
+            File.Copy(file, Path.Combine(App, "stubdata", Path.GetFileName(file)));
+
+        RunUpdater(new Dictionary<string, byte[]> { ["DownloadList.csv"] = new byte[0] }, "Lanverel_I01.exe");
+
+        bool started = Appears(Path.Combine(App, "Log", DateTime.Today.ToString("yyyyMMdd") + "Lanverel_Message.log"));
+        foreach (Process process in Process.GetProcesses())
+            try { if (File.ReadAllText("/proc/" + process.Id + "/cmdline").Contains(App)) { process.Kill(); process.WaitForExit(); } }
+            catch (IOException) { }
+        Assert.True(started, "the main program did not come up");
+    }
+
+    static bool Appears(string file)
+    {
+        for (int i = 0; i < 300 && !File.Exists(file); i++) Thread.Sleep(100);
+        return File.Exists(file);
     }
 
     // A row downloads when its version or its size differs from the local file's, or the local file has no version

@@ -428,7 +428,7 @@ namespace JalriTix
             swLog.Close();
             swLog.Dispose();
 
-            string GO = Application.StartupPath + "\\" + RunAP;
+            string GO = Path.Combine(Application.StartupPath, RunAP);
 
 
 

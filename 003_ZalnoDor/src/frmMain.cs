@@ -1780,10 +1780,10 @@ namespace ZalnoDor
             #endregion
 
             // If the connection was disposed during the wait above, startup stops here and the
-            // main form closes without connecting quotes.
+            // program ends without connecting quotes.
             if (PublicVar.tct.ConnDispose)
             {
-                this.Close();
+                Environment.Exit(0);
                 return;
             }
 
