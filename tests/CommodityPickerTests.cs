@@ -15,6 +15,9 @@ public class CommodityPickerTests
     [Fact]
     public void PickingAnOptionCellCallsBackWithTheColumnsMonthAndSide() => ProgramFolder.Run(PickOptions);
 
+    [Fact]
+    public void PickingAForeignFutureMonthCallsBackWithItsSymbol() => ProgramFolder.Run(PickForeignFuture);
+
     static void PickFuture()
     {
         var tfcom = new Smart.TaiFexCom("localhost", 1, "");
@@ -27,8 +30,7 @@ public class CommodityPickerTests
         DataGridView products = Find<DataGridView>(form, "gv0"), months = Find<DataGridView>(form, "gv0List");
         DataGridViewCell txf = products.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
             .First(c => Convert.ToString(c.Value).StartsWith("TXF"));
-        Raise(products, "OnCellContentClick", new DataGridViewCellEventArgs(txf.ColumnIndex, txf.RowIndex));
-        Pump(100);
+        ClickText(products, txf);
         Assert.True(months.RowCount > 1);
         // The second month: its display ends with its year and month.
         string ym = months["ComNameDisplay", 1].Value.ToString().Split(' ').Last();
@@ -51,8 +53,7 @@ public class CommodityPickerTests
             DataGridView products = Find<DataGridView>(form, "gv1"), chain = Find<DataGridView>(form, "gv1List");
             DataGridViewCell txo = products.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>())
                 .First(c => Convert.ToString(c.Value).StartsWith("TXO"));
-            Raise(products, "OnCellContentClick", new DataGridViewCellEventArgs(txo.ColumnIndex, txo.RowIndex));
-            Pump(100);
+            ClickText(products, txo);
             // Calls are left of the strike column, puts right of it; the nearest month sits next to the strikes.
             int strikeColumn = chain.Columns["StrikePrice"].Index;
             DataGridViewColumn month = chain.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible && c.Index != strikeColumn)
@@ -67,10 +68,38 @@ public class CommodityPickerTests
         }
     }
 
+    // 國外期貨 opens on its first exchange, Singapore; foreign products are listed with UserDefine.xml's ShowForeignCommodity=Y.
+    static void PickForeignFuture()
+    {
+        Variables.ShowForeignCommodity = true;      // as frmMain sets it from UserDefine.xml
+        var tfcom = new Smart.TaiFexCom("localhost", 1, "");
+        string picked = null;
+        var form = new frmCommodity(tfcom, symbol => picked = symbol, new PersonalSetting());
+        form.Show();
+        Pump(300);
+        Find<TabControl>(form, "tabArea").SelectedIndex = 1;
+        Pump(300);
+        DataGridView products = Find<DataGridView>(form, "gvSGX"), months = Find<DataGridView>(form, "gvSGXList");
+        ClickText(products, products.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Convert.ToString(c.Value) == "新加坡台指期貨"));
+        Click(months, months.Columns["ComNameDisplay"].Index, 1);
+        string ym = tfcom.GetComYM(Intelligence.MARKET_FLAG.NORMAL, "SGX", "STW")[1];
+        Assert.Equal(tfcom.GenForeignFullComID(Intelligence.MARKET_EXCHANGE.CSGX, Intelligence.MARKET_FLAG.NORMAL, "STW", ym, "", "", ""), picked);
+    }
+
     static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];
 
     static void Raise(DataGridView grid, string method, EventArgs e) =>
         typeof(DataGridView).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(grid, new object[] { e });
+
+    // A mouse click where the cell's text is drawn (centred): down, up and click at the middle of the cell.
+    static void ClickText(DataGridView grid, DataGridViewCell cell)
+    {
+        var box = grid.GetCellDisplayRectangle(cell.ColumnIndex, cell.RowIndex, false);
+        var mouse = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+        foreach (string method in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+            Raise(grid, method, mouse);
+        Pump(100);
+    }
 
     static void Click(DataGridView grid, int column, int row) =>
         Raise(grid, "OnCellMouseClick", new DataGridViewCellMouseEventArgs(column, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));

@@ -148,12 +148,11 @@ public class QuoteBoardTests
         Assert.Equal(10, shown.Distinct().Count());
     });
 
-    // 國外期貨行情揭示: a contract added to the board with 增加 shows its last price.
+    // 國外期貨行情揭示: a contract of the first exchange (SGX) added to the board with 增加 shows its last price.
     [Fact]
     public void ForeignFuturesBoardRowShowsTheLastPrice() => ProgramFolder.Run(() =>
     {
         var board = Open<frmForeignFuturesBoard>(LogIn(), "國外期貨行情揭示ToolStripMenuItem");
-        Find<ComboBox>(board, "cbExchange").SelectedValue = "CME";
         var list = Find<ListBox>(board, "listAll");
         list.SelectedIndex = 0;
         string symbol = (string)list.SelectedValue;

@@ -513,7 +513,7 @@ namespace ixsaFen
             this.gv0.RowTemplate.Height = 24;
             this.gv0.Size = new System.Drawing.Size(756, 160);
             this.gv0.TabIndex = 0;
-            this.gv0.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
+            this.gv0.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
             // 
             // gv0List
             // 
@@ -580,7 +580,7 @@ namespace ixsaFen
             this.gv1.RowTemplate.Height = 24;
             this.gv1.Size = new System.Drawing.Size(756, 160);
             this.gv1.TabIndex = 0;
-            this.gv1.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
+            this.gv1.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
             // 
             // gv1List
             // 
@@ -646,7 +646,7 @@ namespace ixsaFen
             this.gv2.RowTemplate.Height = 24;
             this.gv2.Size = new System.Drawing.Size(756, 160);
             this.gv2.TabIndex = 0;
-            this.gv2.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
+            this.gv2.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
             // 
             // gv2List
             // 
@@ -776,7 +776,7 @@ namespace ixsaFen
             this.gv3.RowTemplate.Height = 24;
             this.gv3.Size = new System.Drawing.Size(750, 320);
             this.gv3.TabIndex = 1;
-            this.gv3.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
+            this.gv3.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
             this.gv3.CellPainting += new System.Windows.Forms.DataGridViewCellPaintingEventHandler(this.gv3_CellPainting);
             // 
             // gv3List
@@ -894,7 +894,7 @@ namespace ixsaFen
             this.gv4.RowTemplate.Height = 24;
             this.gv4.Size = new System.Drawing.Size(756, 158);
             this.gv4.TabIndex = 0;
-            this.gv4.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
+            this.gv4.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
             // 
             // gv4List
             // 
@@ -1011,7 +1011,7 @@ namespace ixsaFen
             this.gv5.RowTemplate.Height = 24;
             this.gv5.Size = new System.Drawing.Size(756, 158);
             this.gv5.TabIndex = 0;
-            this.gv5.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
+            this.gv5.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.ProductBase_CellContentClick);
             // 
             // gv5List
             // 
@@ -1117,7 +1117,7 @@ namespace ixsaFen
             this.gv7.RowTemplate.MinimumHeight = 20;
             this.gv7.Size = new System.Drawing.Size(448, 80);
             this.gv7.TabIndex = 0;
-            this.gv7.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv7_CellContentClick);
+            this.gv7.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv7_CellContentClick);
             // 
             // gv8
             // 
@@ -1137,7 +1137,7 @@ namespace ixsaFen
             this.gv8.RowTemplate.MinimumHeight = 20;
             this.gv8.Size = new System.Drawing.Size(448, 80);
             this.gv8.TabIndex = 0;
-            this.gv8.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv7_CellContentClick);
+            this.gv8.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gv7_CellContentClick);
             // 
             // label8
             // 
