@@ -96,29 +96,55 @@ public class OrderTicketTests
         Wait(() => (string)Orders.Rows[0]["Status"] == "委託成功!");
     });
 
+    /// <summary>組合商品連動下單 with TXF on the first ladder and MXF on the second, linking on (啟動) in the given mode.</summary>
+    static frmLinkTrade LinkWindow(string mode)
+    {
+        frmLinkTrade link = Open<frmLinkTrade>(SignIn(), "組合商品連動下單ToolStripMenuItem");
+        link.ChangeTradeBoxData0(Nearest("TXF").Symbol);
+        link.ChangeTradeBoxData1(Nearest("MXF").Symbol);
+        Find<RadioButton>(link, mode).Checked = true;
+        Find<Button>(link, "btnSwitch").PerformClick();
+        // The linked price is looked for in the second ladder's best five, around its last price.
+        var ladder1 = Find<DataGridView>(link, "dgvTradeBox1");
+        Wait(() => link.TBitem[1].LastMatchPrice > 0 && Convert.ToString(ladder1["AskQty", 0].Value) != "");
+        return link;
+    }
+
+    /// <summary>A left click in the first ladder's bid column at the price: a buy there.</summary>
+    static void Buy(frmLinkTrade link, double price)
+    {
+        var ladder0 = Find<DataGridView>(link, "dgvTradeBox0");
+        int row = Enumerable.Range(1, ladder0.RowCount - 1).First(i => Convert.ToDouble(ladder0["Price", i].Value) == price);
+        typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ladder0,
+            new object[] { new DataGridViewCellMouseEventArgs(ladder0.Columns["BidQty"].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+    }
+
     [Fact]
     public void AClickOnTheFirstLadderSendsTheLinkedOrderOnTheSecondWithTheRatiosQuantity() => ProgramFolder.Run(() =>
     {
-        frmLinkTrade link = Open<frmLinkTrade>(SignIn(), "組合商品連動下單ToolStripMenuItem");
+        frmLinkTrade link = LinkWindow("rb_afterOrd");
         CommodityBase txf = Nearest("TXF"), mxf = Nearest("MXF");
-        link.ChangeTradeBoxData0(txf.Symbol);
-        link.ChangeTradeBoxData1(mxf.Symbol);
         Find<NumericUpDown>(link, "udRateQty1").Value = 2;    // ratio 1 : 2
-        Find<Button>(link, "btnSwitch").PerformClick();         // 啟動: linking on
-        var ladder0 = Find<DataGridView>(link, "dgvTradeBox0");
-        var ladder1 = Find<DataGridView>(link, "dgvTradeBox1");
-        // The linked price is looked for in the second ladder's best five, around its last price.
-        Wait(() => link.TBitem[1].LastMatchPrice > 0 && Convert.ToString(ladder1["AskQty", 0].Value) != "");
-
         double price = txf.FallPrice + 100;     // far below the market: the clicked order keeps working
-        int row = Enumerable.Range(1, ladder0.RowCount - 1).First(i => Convert.ToDouble(ladder0["Price", i].Value) == price);
         for (int click = 1; click <= 2; click++)
         {
-            typeof(DataGridView).GetMethod("OnCellMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(ladder0,
-                new object[] { new DataGridViewCellMouseEventArgs(ladder0.Columns["BidQty"].Index, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            Buy(link, price);
             Wait(() => Orders.Rows.Count == 2 * click);
             Assert.All(Orders.Select("ComID='" + txf.Symbol + "'"), r => Assert.Equal(("B", price, 1), ((string)r["BS"], (double)r["OrderPrice"], Convert.ToInt32(r["OrderQty"]))));
             Assert.All(Orders.Select("ComID='" + mxf.Symbol + "'"), r => Assert.Equal(("B", 2), ((string)r["BS"], Convert.ToInt32(r["OrderQty"]))));  // same side, 2 for 1
         }
+    });
+
+    [Fact]
+    public void AfterTheFillTheLinkedOrderGoesOutWhenTheClickedOrderFills() => ProgramFolder.Run(() =>
+    {
+        frmLinkTrade link = LinkWindow("rb_afterTx");
+        CommodityBase txf = Nearest("TXF"), mxf = Nearest("MXF");
+        Buy(link, txf.FallPrice + 100);     // far below the market: it keeps working and nothing is linked
+        Wait(() => Orders.Rows.Count == 1 && (string)Orders.Rows[0]["Status"] == "委託成功!");
+        PublicVar.tct.TradeChangePrice(Orders.Rows[0], "B", txf.RisePrice);     // 改價 to the top: it fills
+        Wait(() => Orders.Rows.Count == 2);
+        DataRow linked = Orders.Select("ComID='" + mxf.Symbol + "'")[0];
+        Assert.Equal(("B", 1, 1), ((string)linked["BS"], Convert.ToInt32(linked["OrderQty"]), Convert.ToInt32(Orders.Rows[0]["MatchQty"])));
     });
 }

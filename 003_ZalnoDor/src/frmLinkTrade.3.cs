@@ -216,119 +216,10 @@ namespace ZalnoDor
                                 //連動設定
                                 if (btnSwitch.Text == "啟動")
                                     return;
-                                decimal rateQty = 0;
-                                switch (idx)
-                                {
-                                    case 0:
-                                        rateQty = udRateQty0.Value;
-                                        break;
-                                    case 1:
-                                        rateQty = udRateQty1.Value;
-                                        break;
-                                    case 2:
-                                        rateQty = udRateQty2.Value;
-                                        break;
-                                    case 3:
-                                        rateQty = udRateQty3.Value;
-                                        break;
-                                }
-
                                 // Links are placed immediately after the clicked order, in ladder
                                 // order 0 to 3.
                                 if (rb_afterOrd.Checked)
-                                {
-                                    for (int i = 0; i < 4; i++)
-                                    {
-                                        string linkSide = "";
-                                        int linkTick = 0, linkIdx = 0;
-                                        double rateOrder = 0, linkPrice = 0;
-                                        // A ladder never links to itself.
-                                        if (i == idx)
-                                            continue;
-                                        switch (i)
-                                        {
-                                            case 0:
-                                                // Unchecked ladders are also hidden and disabled,
-                                                // and they take no linked orders.
-                                                if (!chkEnable0.Checked)
-                                                    continue;
-                                                if (rbSameSide0.Checked)
-                                                    linkSide = side;
-                                                else
-                                                    linkSide = (side == "B") ? "S" : "B";
-                                                linkTick = Convert.ToInt32(udRateTick0.Value);
-                                                linkIdx = 0;
-                                                // rateOrder is the clicked ladder's ratio over this
-                                                // ladder's ratio. For example, 2 / 1 gives 2, which
-                                                // halves this ladder's Qty below. A zero here makes
-                                                // the decimal division throw, and the outer catch
-                                                // then ends the whole click, so no later ladder gets
-                                                // an order.
-                                                rateOrder = Convert.ToDouble(rateQty / udRateQty0.Value);
-                                                TBitem[0].Qty = Convert.ToInt32(upQty0.Value);
-                                                break;
-                                            case 1:
-                                                if (!chkEnable1.Checked)
-                                                    continue;
-                                                if (rbSameSide1.Checked)
-                                                    linkSide = side;
-                                                else
-                                                    linkSide = (side == "B") ? "S" : "B";
-                                                linkTick = Convert.ToInt32(udRateTick1.Value);
-                                                linkIdx = 1;
-                                                rateOrder = Convert.ToDouble(rateQty / udRateQty1.Value);
-                                                TBitem[1].Qty = Convert.ToInt32(upQty1.Value);
-                                                break;
-                                            case 2:
-                                                if (!chkEnable2.Checked)
-                                                    continue;
-                                                if (rbSameSide2.Checked)
-                                                    linkSide = side;
-                                                else
-                                                    linkSide = (side == "B") ? "S" : "B";
-                                                linkTick = Convert.ToInt32(udRateTick2.Value);
-                                                linkIdx = 2;
-                                                rateOrder = Convert.ToDouble(rateQty / udRateQty2.Value);
-                                                TBitem[2].Qty = Convert.ToInt32(upQty2.Value);
-                                                break;
-                                            case 3:
-                                                if (!chkEnable3.Checked)
-                                                    continue;
-                                                if (rbSameSide3.Checked)
-                                                    linkSide = side;
-                                                else
-                                                    linkSide = (side == "B") ? "S" : "B";
-                                                linkTick = Convert.ToInt32(udRateTick3.Value);
-                                                linkIdx = 3;
-                                                rateOrder = Convert.ToDouble(rateQty / udRateQty3.Value);
-                                                TBitem[3].Qty = Convert.ToInt32(upQty3.Value);
-                                                break;
-                                        }
-                                        // The linked ladder's quantity (taken afresh from its box
-                                        // above, so repeated clicks do not compound) is divided by
-                                        // rateOrder and the result becomes that ladder's Qty. For
-                                        // example, Qty 5 with rateOrder 2 gives 2.5, and
-                                        // Math.Round's default to-even rounding makes it 2. A
-                                        // result of 0 skips this ladder.
-                                        TBitem[linkIdx].Qty = Convert.ToInt32(Math.Round(TBitem[linkIdx].Qty / rateOrder, 0));
-                                        // A ladder with no symbol loaded is skipped.
-                                        if (TBitem[linkIdx].Qty == 0 || TBitem[linkIdx].Symbol == "")
-                                            continue;
-                                        linkPrice = 0;
-                                        // A false result skips this ladder with a message-log
-                                        // entry. Other enabled ladders are still tried.
-                                        if (!GetLinkPrice(linkSide, linkIdx, linkTick, ref linkPrice))
-                                        {
-                                            PublicVar.FillMsgLog(TBitem[idx].Symbol + "委託" + TBitem[idx].Qty.ToString() + "口," 
-                                                + TBitem[linkIdx].Symbol + "自動下單" + TBitem[linkIdx].Symbol + "找不到符合檔位價格!");
-                                            continue;
-                                        }
-                                        PublicVar.FillDebugLog(TBitem[idx].Symbol + "委託" + TBitem[idx].Qty.ToString() + "口," 
-                                            + TBitem[linkIdx].Symbol + "自動下單" + TBitem[linkIdx].Qty.ToString() 
-                                            + "口,價格:" + linkPrice.ToString());
-                                        TradeLinkOrder(linkIdx, linkPrice, linkSide);
-                                    }
-                                }
+                                    LinkOrders(idx, side, 1, 0);
                             }
                             break;
                     }
@@ -343,6 +234,130 @@ namespace ZalnoDor
             catch (Exception ex)
             {
                 PublicVar.FillDebugLog(Name + ".dgvTradeBox1_CellMouseDown:" + ex.Message);
+            }
+        }
+        /// <summary>
+        /// Sends the linked orders of ladder idx's order on the other enabled ladders, in ladder order 0
+        /// to 3. done and before are the parts of that order filled after and before this fill (1 and 0
+        /// when the links go out with the order).
+        /// </summary>
+        private void LinkOrders(int idx, string side, double done, double before)
+        {
+            try
+            {
+                decimal rateQty = 0;
+                switch (idx)
+                {
+                    case 0:
+                        rateQty = udRateQty0.Value;
+                        break;
+                    case 1:
+                        rateQty = udRateQty1.Value;
+                        break;
+                    case 2:
+                        rateQty = udRateQty2.Value;
+                        break;
+                    case 3:
+                        rateQty = udRateQty3.Value;
+                        break;
+                }
+                for (int i = 0; i < 4; i++)
+                {
+                    string linkSide = "";
+                    int linkTick = 0, linkIdx = 0;
+                    double rateOrder = 0, linkPrice = 0;
+                    // A ladder never links to itself.
+                    if (i == idx)
+                        continue;
+                    switch (i)
+                    {
+                        case 0:
+                            // Unchecked ladders are also hidden and disabled,
+                            // and they take no linked orders.
+                            if (!chkEnable0.Checked)
+                                continue;
+                            if (rbSameSide0.Checked)
+                                linkSide = side;
+                            else
+                                linkSide = (side == "B") ? "S" : "B";
+                            linkTick = Convert.ToInt32(udRateTick0.Value);
+                            linkIdx = 0;
+                            // rateOrder is the clicked ladder's ratio over this
+                            // ladder's ratio. For example, 2 / 1 gives 2, which
+                            // halves this ladder's Qty below. A zero here makes
+                            // the decimal division throw, and the catch below
+                            // then ends the linking, so no later ladder gets an
+                            // order.
+                            rateOrder = Convert.ToDouble(rateQty / udRateQty0.Value);
+                            TBitem[0].Qty = Convert.ToInt32(upQty0.Value);
+                            break;
+                        case 1:
+                            if (!chkEnable1.Checked)
+                                continue;
+                            if (rbSameSide1.Checked)
+                                linkSide = side;
+                            else
+                                linkSide = (side == "B") ? "S" : "B";
+                            linkTick = Convert.ToInt32(udRateTick1.Value);
+                            linkIdx = 1;
+                            rateOrder = Convert.ToDouble(rateQty / udRateQty1.Value);
+                            TBitem[1].Qty = Convert.ToInt32(upQty1.Value);
+                            break;
+                        case 2:
+                            if (!chkEnable2.Checked)
+                                continue;
+                            if (rbSameSide2.Checked)
+                                linkSide = side;
+                            else
+                                linkSide = (side == "B") ? "S" : "B";
+                            linkTick = Convert.ToInt32(udRateTick2.Value);
+                            linkIdx = 2;
+                            rateOrder = Convert.ToDouble(rateQty / udRateQty2.Value);
+                            TBitem[2].Qty = Convert.ToInt32(upQty2.Value);
+                            break;
+                        case 3:
+                            if (!chkEnable3.Checked)
+                                continue;
+                            if (rbSameSide3.Checked)
+                                linkSide = side;
+                            else
+                                linkSide = (side == "B") ? "S" : "B";
+                            linkTick = Convert.ToInt32(udRateTick3.Value);
+                            linkIdx = 3;
+                            rateOrder = Convert.ToDouble(rateQty / udRateQty3.Value);
+                            TBitem[3].Qty = Convert.ToInt32(upQty3.Value);
+                            break;
+                    }
+                    // The linked ladder's quantity (taken afresh from its box
+                    // above, so repeated clicks do not compound) is divided by
+                    // rateOrder and the result becomes that ladder's Qty. For
+                    // example, Qty 5 with rateOrder 2 gives 2.5, and
+                    // Math.Round's default to-even rounding makes it 2. A
+                    // result of 0 skips this ladder. After a fill the ladder
+                    // gets its share of the order filled so far less its
+                    // share before this fill, so partial fills add up to it.
+                    TBitem[linkIdx].Qty = Convert.ToInt32(Math.Round(TBitem[linkIdx].Qty * done / rateOrder, 0) - Math.Round(TBitem[linkIdx].Qty * before / rateOrder, 0));
+                    // A ladder with no symbol loaded is skipped.
+                    if (TBitem[linkIdx].Qty == 0 || TBitem[linkIdx].Symbol == "")
+                        continue;
+                    linkPrice = 0;
+                    // A false result skips this ladder with a message-log
+                    // entry. Other enabled ladders are still tried.
+                    if (!GetLinkPrice(linkSide, linkIdx, linkTick, ref linkPrice))
+                    {
+                        PublicVar.FillMsgLog(TBitem[idx].Symbol + "委託" + TBitem[idx].Qty.ToString() + "口," 
+                            + TBitem[linkIdx].Symbol + "自動下單" + TBitem[linkIdx].Symbol + "找不到符合檔位價格!");
+                        continue;
+                    }
+                    PublicVar.FillDebugLog(TBitem[idx].Symbol + "委託" + TBitem[idx].Qty.ToString() + "口," 
+                        + TBitem[linkIdx].Symbol + "自動下單" + TBitem[linkIdx].Qty.ToString() 
+                        + "口,價格:" + linkPrice.ToString());
+                    TradeLinkOrder(linkIdx, linkPrice, linkSide);
+                }
+            }
+            catch (Exception ex)
+            {
+                PublicVar.FillDebugLog(Name + ".LinkOrders:" + ex.Message);
             }
         }
         /// <summary>
@@ -361,7 +376,7 @@ namespace ZalnoDor
                     side, TBitem[idx].Symbol, TBitem[idx].TimeInForce,
                     TBitem[idx].MarketType);
                 newOrd.GetRequestId(PublicVar.tct.tfcom);
-                TradeObject ordQueue = new TradeObject(newOrd);
+                TradeObject ordQueue = new TradeObject(newOrd, idx);
                 //串行下單
                 if (rb_afterTx.Checked)
                 {

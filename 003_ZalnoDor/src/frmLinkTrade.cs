@@ -379,6 +379,18 @@ namespace ZalnoDor
             {
                 try
                 {
+                    // 成交後連動: a fill of an order queued under its RequestId sends the linked orders for
+                    // the filled part; the entry goes once nothing of the order is left.
+                    System.Data.DataRow dr = PublicVar.dsTrade.Tables[PublicVar.TradeTableList.order.ToString()].Rows.Find(
+                        new object[] { pt02011.BrokerId.Trim(), pt02011.Account.Trim(), pt02011.OrderNo.Trim() });
+                    if (dr == null || !htTrade.Contains(dr["ReqId"].ToString()))
+                        return;
+                    TradeObject ordQueue = (TradeObject)htTrade[dr["ReqId"].ToString()];
+                    double cumQty = int.Parse(pt02011.CumQty), ordQty = ordQueue.Order.Qty;
+                    if (btnSwitch.Text != "啟動")
+                        LinkOrders(ordQueue.Idx, ordQueue.Order.BS, cumQty / ordQty, (cumQty - int.Parse(pt02011.DealQty)) / ordQty);
+                    if (int.Parse(pt02011.LeaveQty) == 0)
+                        htTrade.Remove(dr["ReqId"].ToString());
                 }
                 catch (Exception ex)
                 {
