@@ -111,6 +111,24 @@ public class AccountQueryTests
         Func<int, string, object> cell = (row, column) => grid.Rows[row].Cells[column].Value;
         Assert.Equal(("B", trade.bought, "S", trade.sold), (cell(0, "BS"), cell(0, "TrdPrc"), cell(1, "BS"), cell(1, "TrdPrc")));
         Assert.Equal(("合計", "1/1", (trade.sold - trade.bought) * trade.multiplier), (cell(2, "ActNo"), cell(2, "Qty"), cell(2, "Prtlos")));
+
+        // 匯出: every cell under its column's header, also in the close leg's and the totals' rows that start empty.
+        string file = Path.GetFullPath("平倉明細.csv");
+        File.Delete(file);
+        var timer = new Timer { Interval = 100 };   // the save dialog is modal: the user names the file and saves
+        timer.Tick += (sender, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "匯出為csv檔");
+            if (dialog == null) return;
+            timer.Stop();
+            dialog.Controls.OfType<ComboBox>().First(c => c.Text.StartsWith("平倉明細")).Text = file;
+            ((Button)dialog.AcceptButton).PerformClick();
+        };
+        timer.Start();
+        Find<Button>(form, "btnExcel").PerformClick();
+        string[][] lines = File.ReadAllLines(file, System.Text.Encoding.Default).Select(l => l.Split(',')).ToArray();
+        int qty = Array.IndexOf(lines[0], grid.Columns["Qty"].HeaderText);
+        Assert.Equal(("S", "1/1"), (lines[2][Array.IndexOf(lines[0], grid.Columns["BS"].HeaderText)], lines[3][qty]));
     });
 
     // Three one-lot buys at 100, 110 and 120, in that order; a sale leaves `open` lots: the latest, first in first out.

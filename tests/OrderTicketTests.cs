@@ -69,6 +69,21 @@ public class OrderTicketTests
         Assert.NotEqual("", Find<Label>(ticket, "labLastPrice").Text);    // the chosen commodity's last price
     });
 
+    // The price box takes the last price once, when the contract is chosen: a box the user has cleared stays empty.
+    [Fact]
+    public void TheTicketsPriceBoxTakesTheLastPriceOnce() => ProgramFolder.Run(() =>
+    {
+        frmTraditionTradeBox ticket = Open<frmTraditionTradeBox>(SignIn(), "下單匣ToolStripMenuItem");
+        ticket.ChangeSymbol(Nearest("TXF"));
+        TextBox price = Find<TextBox>(ticket, "txtPrice");
+        Label last = Find<Label>(ticket, "labLastPrice");
+        Wait(() => price.Text != "");
+        price.Text = "";
+        string shown = last.Text;
+        Wait(() => last.Text != shown);
+        Assert.Equal("", price.Text);
+    });
+
     [Fact]
     public void WithConfirmationCancelSendsNothingAndOkSends() => ProgramFolder.Run(() =>
     {

@@ -1,5 +1,6 @@
 using System.Collections;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ixsaFen;
 using ixsaFen.Query;
@@ -61,5 +62,16 @@ public class QueryWinTests
 
         grid = Find<DataGridView>(Open(new frmAccountsFull(Margin, FillAccounts)), "dgvData");
         Assert.Equal((false, 123), (grid.Columns["LCTDAB"].Visible, grid.Columns["DWAMT"].Width));
+    });
+
+    // 委託回報 opened again takes the font chosen with 字型 in the one before (kept in PublicVar.ps) for its cells.
+    [Fact]
+    public void AnOrderReportOpensWithTheFontChosenInTheLastOne() => ProgramFolder.Run(() =>
+    {
+        ZalnoDor.frmMain main = MainProgramTests.LogIn("A123456789", "1234");
+        ZalnoDor.PublicVar.ps.TradeListFont = new System.Drawing.Font("DejaVu Sans", 16);   // as 字型 leaves it
+        MainProgramTests.Item(main, "委託回報ToolStripMenuItem").PerformClick();
+        var grid = Find<DataGridView>(Application.OpenForms.OfType<ZalnoDor.Query.frmTradeList>().Last(), "dgvData");
+        Assert.Equal((16f, true), (grid.DefaultCellStyle.Font.Size, grid.RowTemplate.Height > grid.DefaultCellStyle.Font.Height));
     });
 }

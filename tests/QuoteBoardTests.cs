@@ -126,6 +126,26 @@ public class QuoteBoardTests
         Assert.Equal(4, Find<ComboBox>(Open<frmTickTable>(main, "分時表ToolStripMenuItem"), "cbDisplayRows").SelectedIndex);
     });
 
+    // 分時表 paints each trade's size in its own trade's colour: 外盤 (at or above the ask), 內盤 (at or below the bid).
+    [Fact]
+    public void TickTablePaintsEachTradeInItsOwnColour() => ProgramFolder.Run(() =>
+    {
+        var table = Open<frmTickTable>(LogIn(), "分時表ToolStripMenuItem");
+        table.ChangeData(NearMonth("TXF"));
+        var grid = Find<DataGridView>(table, "dgvTickTable");
+        int painted = 0, wrong = 0;
+        grid.CellPainting += (sender, e) =>
+        {
+            if (e.RowIndex < 0 || grid.Columns[e.ColumnIndex].Name != "columnMatchQty" || e.Value == null) return;
+            Func<string, double> cell = column => Convert.ToDouble(grid[column, e.RowIndex].Value);
+            string side = cell("columnMatch") >= cell("columnBestAsk") ? "btnOutColor" : cell("columnMatch") <= cell("columnBestBid") ? "btnInColor" : null;
+            painted++;
+            if (e.CellStyle.ForeColor != (side == null ? System.Drawing.Color.White : Find<Button>(table, side).BackColor)) wrong++;
+        };
+        MainProgramTests.WaitFor(() => painted > 100);
+        Assert.Equal(0, wrong);
+    });
+
     // 十檔報價表: the five asks above the five bids, from the highest price down, as the stand-in's last depth sent.
     [Fact]
     public void TenQuoteBoardShowsTenLevelsInPriceOrder() => ProgramFolder.Run(() =>

@@ -147,6 +147,20 @@ public class TradeBoxTests
         Assert.Equal((box.Left + 5, box.Top + 5), (next.Left, next.Top));   // a new box opens just beside the last one
     });
 
+    // A box closed with its right pane hidden leaves the next box its full width, with the pane shown.
+    [Fact]
+    public void ABoxClosedWithItsRightPaneHiddenLeavesTheNextOneItsFullWidth() => ProgramFolder.Run(() =>
+    {
+        frmTradeBox box = OpenBox(out frmMain main);
+        int width = box.Width;
+        Find<Button>(box, "btnHideRight").PerformClick();
+        Assert.True(box.Width < width);
+        box.Close();
+        MainProgramTests.Item(main, "閃電下單ToolStripMenuItem1").PerformClick();
+        frmTradeBox next = Application.OpenForms.OfType<frmTradeBox>().Last();
+        Assert.Equal((width, false), (next.Width, Find<SplitContainer>(next, "splitContainer1").Panel2Collapsed));
+    });
+
     /// <summary>
     /// A domestic future's ladder: the totals row first, then every tick from the rise limit down to the fall limit;
     /// an option's ladder steps by the exchange's price bands (0.1 below 10, 0.5 below 50, 1 below 500, 5 below 1000,

@@ -287,14 +287,14 @@ namespace ixsaFen
                         sw.WriteLine(stlLine);
                         for (j = 0; j < dgvWorking.Rows.Count; j++)
                         {
-                            stlTempLine = "";
+                            stlTempLine = null;
                             for (p = 0; p < dgvWorking.Columns.Count; p++)
                             {
                                 if (!skipColumn.Contains(dgvWorking.Columns[p].Name))
                                 {
                                     if (dgvWorking.Columns[p].Visible)
                                     {
-                                        if (stlTempLine != "")
+                                        if (stlTempLine != null)
                                         {
                                             stlTempLine = stlTempLine + ",";
                                         }

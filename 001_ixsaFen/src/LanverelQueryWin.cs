@@ -172,7 +172,11 @@ namespace ixsaFen
         private void LanverelQueryWin_Load(object sender, EventArgs e)
         {
             if (SettingFont != null)
-                dgvData.Font = SettingFont;
+            {
+                dgvData.Font = dgvData.DefaultCellStyle.Font = SettingFont;
+                // A row keeps room for the font: under Mono a line taller than its row is not drawn.
+                dgvData.RowTemplate.MinimumHeight = SettingFont.Height + 6;
+            }
         }
 
         private void LanverelQueryWin_FormClosing(object sender, FormClosingEventArgs e)

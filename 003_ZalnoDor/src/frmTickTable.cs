@@ -127,6 +127,7 @@ namespace ZalnoDor
             // for every visible row.
             dgvTickTable.VirtualMode = true;            //設定為虛擬模式
             dgvTickTable.CellValueNeeded += new DataGridViewCellValueEventHandler(dgvTickTable_CellValueNeeded);
+            dgvTickTable.CellFormatting += new DataGridViewCellFormattingEventHandler(dgvTickTable_CellFormatting);
             dgvTickTable.Paint += new PaintEventHandler(dgvTickTable_Paint);
             dgvTickTable.GridColor = Color.Silver;
             // Setting the index here raises SelectedIndexChanged, which sets maxCount from the
@@ -287,6 +288,14 @@ namespace ZalnoDor
             {
                 PublicVar.FillDebugLog(this.Name + " : CellValueNeeded " + ex.Message);
             }
+        }
+        private void dgvTickTable_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            // Under Mono the cell's style is taken before CellValueNeeded colours it for the trade
+            // now in its row, so the colour just set is put on the style the cell paints with
+            // (header cells have no row).
+            Color c = e.RowIndex < 0 ? Color.Empty : dgvTickTable[e.ColumnIndex, e.RowIndex].Style.ForeColor;
+            if (!c.IsEmpty) e.CellStyle.ForeColor = c;
         }
         private void llComID_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {

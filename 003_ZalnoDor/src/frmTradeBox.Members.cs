@@ -244,7 +244,8 @@ namespace ZalnoDor
                     TradeBoxFunction.DelAllOrder(TBitem);
                 }
                 Hashtable htVar = TradeBoxFunction.GetVariableHashData(TBitem, MITEnable);
-                ixsaFen.Function.SaveTradeBoxConfig(this.Top, this.Left, this.Width, this.Height, htVar);
+                // The width is saved with the right pane shown, as a new box opens.
+                ixsaFen.Function.SaveTradeBoxConfig(this.Top, this.Left, this.Width + (splitContainer1.Panel2Collapsed ? RightPaneWidth : 0), this.Height, htVar);
 
                 // Every static handler is detached, so a closed box is no longer invoked.
                 PublicVar.onTradeBoxUserDefineHandle -= new PublicVar.TradeBoxUserDefineHandle(PublicVar_onTradeBoxUserDefineHandle);

@@ -17,6 +17,10 @@ namespace ZalnoDor.TradeBox
         /// The account and commodity the orders go out with, kept as a ladder box keeps them.
         /// </summary>
         TradeBoxItem tradeItem = new TradeBoxItem();
+        /// <summary>
+        /// Set when a contract is chosen: the next last price shown fills an empty price box, once.
+        /// </summary>
+        bool takePrice = false;
 
         public frmTraditionTradeBox()
         {
@@ -89,6 +93,7 @@ namespace ZalnoDor.TradeBox
                 lblSymbolName.Text = commBase.ComNameDisplay;
                 labLastPrice.Text = "";
                 txtPrice.Text = "";
+                takePrice = true;
                 double price = 0;
                 int qty = 0;
                 // TIMEX quotes are kept under the bare symbol, foreign ones under exchange + symbol.
@@ -118,13 +123,14 @@ namespace ZalnoDor.TradeBox
         }
 
         /// <summary>
-        /// Shows the last price; an empty price box takes it as the starting limit price.
+        /// Shows the last price; the first one after a contract is chosen fills an empty price box.
         /// </summary>
         private void ShowLastPrice(double price)
         {
             labLastPrice.Text = price.ToString();
-            if (txtPrice.Text == "")
+            if (takePrice && txtPrice.Text == "")
                 txtPrice.Text = price.ToString();
+            takePrice = false;
         }
 
         private void rbBid_CheckedChanged(object sender, EventArgs e)
