@@ -75,6 +75,27 @@ public class MainProgramTests
         Assert.Equal(mit, Item(main, "交易精靈ToolStripMenuItem").Available);
     }
 
+    // The stand-in servers go down while stubdata/offline exists: both connections turn red; once it is gone the
+    // program's own reconnect (TradeComTrade's timer and ReDoLogin, iQuote's LoginToValidServer) signs in again.
+    [Fact]
+    public void LostConnectionsComeBackThroughTheReconnect() => ProgramFolder.Run(() =>
+    {
+        string offline = Path.Combine(ProgramFolder.Folder, "stubdata", "offline");
+        frmMain main = LogIn("A123456789", "1234");
+        PublicVar.fn.AutoReConnectGap = 1;
+        int recovered = Messages(main).Count(m => m.Contains("交易檔接收完成"));
+        try
+        {
+            File.WriteAllText(offline, "");
+            WaitFor(() => PublicVar.tct.DisConnected && Item(main, "ssPanel2").BackColor == Color.Red && Item(main, "ssPanel1").BackColor == Color.Red);
+        }
+        finally { File.Delete(offline); }
+        WaitFor(() => Item(main, "ssPanel2").BackColor == Color.Green && Item(main, "ssPanel1").BackColor == Color.Green);
+        WaitFor(() => Messages(main).Count(m => m.Contains("交易檔接收完成")) > recovered);
+        Assert.Contains(Messages(main), m => m.EndsWith("Trade:斷線重連!"));
+        Assert.Equal(2, PublicVar.AccountList.Count);
+    });
+
     [Fact]
     public void WrongPasswordIsRefused() => ProgramFolder.Run(() =>
     {

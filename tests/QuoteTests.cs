@@ -119,7 +119,7 @@ public class QuoteTests
         ConnectQuotes(received);
         var contracts = new[] { "TXF", "TXO", "CDF" }.Select(product => PublicVar.QM.GetQuote(NearMonth(product), "TIMEX").CB).ToList();
         PackageBase[] got = null;
-        Pump(() => { lock (received) got = received.ToArray(); return got.OfType<PI20020>().Count() >= 45; });
+        Pump(() => { lock (received) got = received.ToArray(); return contracts.All(cb => got.OfType<PI20020>().Count(t => t.Symbol == cb.Symbol) >= 6); });
         foreach (var cb in contracts)
         {
             var prices = got.OfType<PI20020>().Where(t => t.Symbol == cb.Symbol).Select(t => t.Price)

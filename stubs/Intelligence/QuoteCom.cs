@@ -1,6 +1,8 @@
 // Stands in for the broker API's quote connection Intelligence.QuoteCom: construction, connection, sign-in and status events.
 // The quote server is the stand-in in this assembly and runs "on this machine": a host naming this machine connects,
-// any other fails. It accepts the id and password the program gives. Events come from the connection's own thread, in order.
+// any other fails; while the servers are down (stubdata/offline, DataFiles.Offline) a connection is lost (DISCONNECTED,
+// checked each second) and a connect fails. It accepts the id and password the program gives. Events come from the
+// connection's own thread, in order.
 using System;
 using System.Text;
 using Package;
@@ -24,6 +26,7 @@ namespace Intelligence
 
         internal readonly EventQueue events = new EventQueue("QuoteCom events");
         private bool disposed;
+        private System.Threading.Timer downTimer;
 
         public QuoteCom(string host, ushort port, string sid, string token)
         {
@@ -37,10 +40,19 @@ namespace Intelligence
             Port = port;
             events.Post(() =>
             {
-                if (DataFiles.IsThisMachine(host))
+                if (DataFiles.IsThisMachine(host) && !DataFiles.Offline)
                 {
                     comStatus = COM_STATUS.CONNECTED;
                     RaiseStatus(COM_STATUS.CONNECTED, string.Format("Connected to {0}:{1}", host, port));
+                    if (downTimer == null)
+                        downTimer = new System.Threading.Timer(o => events.Post(() =>
+                        {
+                            if ((comStatus == COM_STATUS.CONNECTED || comStatus == COM_STATUS.LOGINED) && DataFiles.Offline)
+                            {
+                                comStatus = COM_STATUS.DISCONNECTED;
+                                RaiseStatus(COM_STATUS.DISCONNECTED, string.Format("Lost the connection to {0}:{1}", Host, Port));
+                            }
+                        }), null, 1000, 1000);
                 }
                 else
                 {
@@ -97,6 +109,7 @@ namespace Intelligence
             if (disposed) return;
             disposed = true;
             comStatus = COM_STATUS.DISCONNECTED;
+            if (downTimer != null) downTimer.Dispose();
             events.Dispose();
         }
     }

@@ -1,5 +1,6 @@
 // Part of the stand-in for the broker's servers: finds its data files (stubdata/ beside the Stubs assembly)
-// and tells whether a server host names this machine, where the stand-in servers run.
+// and tells whether a server host names this machine, where the stand-in servers run. While a file "offline" lies in
+// stubdata/, the stand-in servers are down: their connections are lost and new ones fail until it is removed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -34,6 +35,9 @@ namespace Stubs
             }
             return rows;
         }
+
+        /// <summary>True while the file stubdata/offline exists: the stand-in servers of this machine are down.</summary>
+        public static bool Offline { get { return File.Exists(PathOf("offline")); } }
 
         public static bool IsThisMachine(string host)
         {

@@ -1,8 +1,9 @@
 // Part of the stand-in for the broker's servers: the simulated market that the quote and trade stand-ins share.
 // Each contract of the product file starts at its reference price; a watched symbol (a quote subscription or a working
-// order) trades on the market's timer (the nearest month each time, the others now and then): a random walk of up to
-// two price steps (the product's tick, or the exchange's price bands for domestic options and stock futures), kept
-// inside the contract's rise/fall limits, with a five-level book around the last price. The weighted index and the
+// order) trades at random pauses of a few seconds (the nearest month and the underlyings every 1-3 s, later months and
+// spreads every 3-9 s): a random walk of up to two price steps (the product's tick, or the exchange's price bands for
+// domestic options and stock futures), kept inside the contract's rise/fall limits, with a five-level book around the
+// last price. The weighted index and the
 // stocks under the stock futures are quoted the same way.
 using System;
 using System.Collections.Generic;
@@ -21,6 +22,7 @@ namespace Stubs
         public decimal[] BidPrices = new decimal[Market.Levels], AskPrices = new decimal[Market.Levels];
         public int[] BidQtys = new int[Market.Levels], AskQtys = new int[Market.Levels];   // 5 levels, [0] best; an empty level has price and quantity 0
         public DateTime Time;                                                             // time of the last trade
+        public DateTime Next;                                                             // time of its next trade while watched
 
         public MarketQuote Copy()
         {
@@ -36,7 +38,7 @@ namespace Stubs
     internal static class Market
     {
         public const int Levels = 5;
-        public const int IntervalMilliseconds = 400;
+        public const int IntervalMilliseconds = 250;   // the market's clock: each watched symbol trades when its Next time comes
         /// <summary>The weighted index among the underlyings (Get/Watch also take a stock future's stock number).</summary>
         public const string IndexSymbol = "TAIEX";
 
@@ -92,6 +94,7 @@ namespace Stubs
             q.Last = q.Open = q.High = q.Low = c.RefPrice;
             q.LastQty = q.TotalQty = random.Next(1, 11);
             q.Time = DateTime.Now;
+            q.Next = q.Time.AddMilliseconds(Pause(q));
             SetBook(q);
             quotes[key] = q;
             return q;
@@ -130,6 +133,12 @@ namespace Stubs
                 c.FallPrice = Math.Ceiling(fall / ProductCatalogue.TickAt(p, fall)) * ProductCatalogue.TickAt(p, fall);
             }
             return c;
+        }
+
+        /// <summary>The pause before a symbol's next trade: the nearest month (and an underlying) 1-3 s, the others 3-9 s.</summary>
+        private static int Pause(MarketQuote q)
+        {
+            return q.Contract.Hot ? random.Next(1000, 3001) : random.Next(3000, 9001);
         }
 
         private static bool HasLimits(MarketQuote q)
@@ -187,7 +196,8 @@ namespace Stubs
                 foreach (string symbol in watched)
                 {
                     MarketQuote q = quotes[symbol];
-                    if (!q.Contract.Hot && random.Next(3) != 0) continue;   // the nearest month trades on each tick, the others now and then
+                    if (DateTime.Now < q.Next) continue;
+                    q.Next = DateTime.Now.AddMilliseconds(Pause(q));
                     int steps = random.Next(-2, 3);
                     decimal price = q.Last;
                     for (int i = 0; i < Math.Abs(steps); i++)

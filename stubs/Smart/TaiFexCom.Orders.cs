@@ -21,10 +21,10 @@ namespace Smart
 
         internal bool Alive { get { return !disposed; } }
 
-        /// <summary>Raises a package of the server on this connection's event thread.</summary>
+        /// <summary>Raises a package of the server on this connection's event thread (none while it is lost).</summary>
         internal void Deliver(PackageBase package)
         {
-            events.Post(() => RaiseMessage(package));
+            events.Post(() => { if (connected) RaiseMessage(package); });
         }
 
         public long Order(ORDER_TYPE orderType, MARKET_FLAG marketFlag, long requestId, string company, string account, string trader, string symbol,

@@ -1,6 +1,7 @@
 // Stands in for the broker API's trade connection Smart.TaiFexCom: construction, connection, status events and sign-in.
 // The trade server it talks to is the stand-in in this assembly; it runs "on this machine", so a host that names
-// this machine connects and any other host fails. Events come from the connection's own thread, in order.
+// this machine connects and any other host fails; while the servers are down (stubdata/offline, DataFiles.Offline) a
+// connection is lost (CONNECT_LOST, checked each second) and a connect fails. Events come from the connection's own thread, in order.
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -52,13 +53,18 @@ namespace Smart
             ConnectTimeout = timeoutMs;
             events.Post(() =>
             {
-                if (DataFiles.IsThisMachine(host))
+                if (DataFiles.IsThisMachine(host) && !DataFiles.Offline)
                 {
                     connected = true;
                     RaiseStatus(COM_STATUS.CONNECT_READY, string.Format("Connected to {0}:{1}", host, port));
                     if (serverTimeTimer == null)
                         serverTimeTimer = new System.Threading.Timer(o => events.Post(() =>
                         {
+                            if (connected && DataFiles.Offline)
+                            {
+                                connected = false;
+                                RaiseStatus(COM_STATUS.CONNECT_LOST, string.Format("Lost the connection to {0}:{1}", ServerHost, ServerPort));
+                            }
                             if (connected && OnRcvServerTime != null) OnRcvServerTime(this, DateTime.Now, 0);
                         }), null, 0, 1000);
                 }
