@@ -3,8 +3,7 @@
 // order) trades at random pauses of a few seconds (the nearest month and the underlyings every 1-3 s, later months and
 // spreads every 3-9 s): a random walk of up to two price steps (the product's tick, or the exchange's price bands for
 // domestic options and stock futures), kept inside the contract's rise/fall limits, with a five-level book around the
-// last price. The weighted index and the
-// stocks under the stock futures are quoted the same way.
+// last price. The weighted index and the stocks under the stock futures are quoted the same way.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
