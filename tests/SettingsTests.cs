@@ -196,7 +196,7 @@ public class SettingsTests
     }
 
     // A wrong password takes the account out of the list again; a right one is kept, saved on close, and logged in at
-    // the next start.
+    // the next start; a 委託回報 window closed before does not stop the answer.
     [Fact]
     public void MultiAccountSetupKeepsOnlyAccountsThatLogIn()
     {
@@ -206,6 +206,8 @@ public class SettingsTests
             ProgramFolder.Run(() =>
             {
                 frmMain main = MainProgramTests.LogIn("A123456789", "1234");
+                Click(main, "委託回報ToolStripMenuItem");
+                Open("frmTradeList").Close();
                 string added = null;
                 WhenShown<frmAccountCombine>(form =>
                 {

@@ -643,6 +643,7 @@ namespace ZalnoDor.Query
                 PublicVar.onTradeListActNoChange -= new PublicVar.TradeListActNoChangeHandle(this.PublicVar_onTradeListActNoChange);
                 PublicVar.onOMReconeryStart -= PublicVar_onOMReconeryStart;
                 PublicVar.onOMReconeryStop -= PublicVar_onOMReconeryStop;
+                PublicVar.onSystemBoardCasting -= PublicVar_onSystemBoardCasting;
 
                 dgvData.CellPainting -= dgvData_CellPainting;
                 dgvData.CellClick -= dgvData_CellClick;
