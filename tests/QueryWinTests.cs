@@ -74,4 +74,26 @@ public class QueryWinTests
         var grid = Find<DataGridView>(Application.OpenForms.OfType<ZalnoDor.Query.frmTradeList>().Last(), "dgvData");
         Assert.Equal((16f, true), (grid.DefaultCellStyle.Font.Size, grid.RowTemplate.Height > grid.DefaultCellStyle.Font.Height));
     });
+
+    // 字型 in an open window gives its rows room for the larger font at once: under Mono a line taller than its row is blank.
+    [Fact]
+    public void TheFontButtonGivesTheOpenWindowsRowsRoomForTheFont() => ProgramFolder.Run(() =>
+    {
+        var form = Open(new LanverelQueryWin());
+        var grid = Find<DataGridView>(form, "dgvData");
+        grid.Columns.Add("A", "A");
+        grid.Rows.Add("x");
+        var timer = new Timer { Interval = 100 };   // the font dialog is modal: the user picks size 14 and takes it
+        timer.Tick += (sender, e) =>
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Font" && f.Visible);
+            if (dialog == null) return;
+            timer.Stop();
+            dialog.Controls.OfType<ListBox>().Single(l => l.Items.Contains("14")).SelectedItem = "14";
+            ((Button)dialog.AcceptButton).PerformClick();
+        };
+        timer.Start();
+        Find<Button>(form, "btnFont").PerformClick();
+        Assert.Equal((14f, true), (grid.DefaultCellStyle.Font.Size, grid.Rows[0].Height > grid.DefaultCellStyle.Font.Height + 4));
+    });
 }

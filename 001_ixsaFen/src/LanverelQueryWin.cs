@@ -172,11 +172,17 @@ namespace ixsaFen
         private void LanverelQueryWin_Load(object sender, EventArgs e)
         {
             if (SettingFont != null)
-            {
-                dgvData.Font = dgvData.DefaultCellStyle.Font = SettingFont;
-                // A row keeps room for the font: under Mono a line taller than its row is not drawn.
-                dgvData.RowTemplate.MinimumHeight = SettingFont.Height + 6;
-            }
+                ApplySettingFont();
+        }
+
+        // The grid takes SettingFont, and its rows (those it has already too) keep room for it: under Mono a line taller
+        // than its row is not drawn.
+        private void ApplySettingFont()
+        {
+            dgvData.Font = dgvData.DefaultCellStyle.Font = SettingFont;
+            dgvData.RowTemplate.MinimumHeight = SettingFont.Height + 6;
+            foreach (DataGridViewRow row in dgvData.Rows)
+                row.MinimumHeight = dgvData.RowTemplate.MinimumHeight;
         }
 
         private void LanverelQueryWin_FormClosing(object sender, FormClosingEventArgs e)
@@ -211,8 +217,7 @@ namespace ixsaFen
             if (dlg.ShowDialog() != DialogResult.Cancel)
             {
                 SettingFont = dlg.Font;
-                dgvData.Font = SettingFont;
-                dgvData.DefaultCellStyle.Font = SettingFont;
+                ApplySettingFont();
             }
         }
 

@@ -102,7 +102,7 @@ namespace ixsaFen
         /// <summary>
         /// Row height in pixels for the ladder grid.
         /// </summary>
-        public int LanverelBoxRowHeight = 18;
+        public int LanverelBoxRowHeight = 19;
         public string LastCommodityName = "TXF";
 
         public System.Drawing.Color MatchBQtyBackColor = System.Drawing.Color.Orange;

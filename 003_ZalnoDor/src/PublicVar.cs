@@ -109,7 +109,7 @@ namespace ZalnoDor
         public static bool DayTradeEnables = false; //作為方便顯示當日沖銷交易。
 
         //---視窗中所使用的常數---//
-        public static int GridRowHeightLanverel = 18;
+        public static int GridRowHeightLanverel = 19;   // Mono 不畫放不進列的文字行：9 pt 的表頭與文字欄至少要 19
         public static int GridRowHeight = 18;
         public static Color BackColorQuoteConnected = Color.Green;
         public static Color BackColorQuoteDisConnect = Color.Red;
