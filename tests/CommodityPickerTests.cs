@@ -18,6 +18,9 @@ public class CommodityPickerTests
     [Fact]
     public void PickingAForeignFutureMonthCallsBackWithItsSymbol() => ProgramFolder.Run(PickForeignFuture);
 
+    [Fact]
+    public void APickerOpenedWithoutAQuoteConnectionListsCmeAndEurexMonthsAndForeignOptions() => ProgramFolder.Run(ListWithTheProgramsQuoteCom);
+
     static void PickFuture()
     {
         var tfcom = new Smart.TaiFexCom("localhost", 1, "");
@@ -84,6 +87,26 @@ public class CommodityPickerTests
         Click(months, months.Columns["ComNameDisplay"].Index, 1);
         string ym = tfcom.GetComYM(Intelligence.MARKET_FLAG.NORMAL, "SGX", "STW")[1];
         Assert.Equal(tfcom.GenForeignFullComID(Intelligence.MARKET_EXCHANGE.CSGX, Intelligence.MARKET_FLAG.NORMAL, "STW", ym, "", "", ""), picked);
+    }
+
+    // Opened as 十檔報價表 opens it, without a quote connection: the CME/EUREX spread rows and the foreign
+    // option months come from the QuoteCom that the program's iQuote created.
+    static void ListWithTheProgramsQuoteCom()
+    {
+        Variables.ShowForeignCommodity = true;
+        ZalnoDor.PublicVar.iQ.ConnToServer("localhost");
+        var form = new frmCommodity(new Smart.TaiFexCom("localhost", 1, ""), symbol => { }, new PersonalSetting(), false);
+        form.Show();
+        foreach (var (area, tabs, tab, grid, list, name) in new[] { (1, "tabCommF", 2, "gvCME", "gvCMEList", "小型S&P500期貨"),
+            (1, "tabCommF", 4, "gvEUREX", "gvEUREXList", "德國DAX指數期貨"), (2, "tabCommO", 2, "gvCMEOPT", "gvCMEOPTlist", "小型S&P500選擇權") })
+        {
+            Find<TabControl>(form, "tabArea").SelectedIndex = area;
+            Find<TabControl>(form, tabs).SelectedIndex = tab;
+            Pump(300);
+            DataGridView products = Find<DataGridView>(form, grid);
+            ClickText(products, products.Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>()).First(c => Convert.ToString(c.Value) == name));
+            Assert.True(Find<DataGridView>(form, list).RowCount > 1, name);
+        }
     }
 
     static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true)[0];

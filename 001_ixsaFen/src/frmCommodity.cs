@@ -32,7 +32,7 @@ namespace ixsaFen
         private clsOptionManager _OptionManager;
         private clsOption _Opt;
         Smart.TaiFexCom tfcom;
-        private Intelligence.QuoteCom quoteCom;
+        private Intelligence.QuoteCom quoteCom = Function._quotecom;
         SelectCommodityDelegate CommodityDelegate;
         SelectCommodityInfoDelegate CommodityInfoDelegate;
         PersonalSetting ps;
@@ -281,7 +281,7 @@ namespace ixsaFen
         }
         /// <summary>
         /// Only this constructor supplies a quote connection and the info-style callback. The other
-        /// two leave quoteCom and CommodityInfoDelegate unset.
+        /// two use the program's shared one (Function._quotecom) and leave CommodityInfoDelegate unset.
         /// </summary>
         public frmCommodity(Smart.TaiFexCom taiFexCom, SelectCommodityInfoDelegate selectCommodityDelegate, PersonalSetting personalSetting, Intelligence.QuoteCom quotecom, bool showForeignCommodity,bool ShowMulti=true)
         {

@@ -263,7 +263,7 @@ namespace ZalnoDor
                     quoteCom.Dispose();
                     quoteCom = null;
                 }
-                quoteCom = new Intelligence.QuoteCom(host, port, "<QUOTE_SID>", "<QUOTE_TOKEN>");
+                quoteCom = Function._quotecom = new Intelligence.QuoteCom(host, port, "<QUOTE_SID>", "<QUOTE_TOKEN>");
                 quoteCom.FQDebugLog = false;
                 quoteCom.OnRcvMessage += new OnRcvMessage_EventHandler(quoteCom_OnRcvMessage);
                 quoteCom.OnGetStatus += new OnGetStatus_EventHandler(quoteCom_OnGetStatus);
