@@ -542,7 +542,7 @@ namespace ixsaFen
                 Function.SaveConfig(ref dt, ref dr, "DayLowPriceForeColor", ps.DayLowPriceForeColor.ToArgb());
                 Function.SaveConfig(ref dt, ref dr, "YesterDayPriceForeColor", ps.YesterDayPriceForeColor.ToArgb());
                 Function.SaveConfig(ref dt, ref dr, "OneMinHighForeColor", ps.OneMinHighForeColor.ToArgb());
-                Function.SaveConfig(ref dt, ref dr, "OneMinLowForeColor", ps.OneMinHighForeColor.ToArgb());
+                Function.SaveConfig(ref dt, ref dr, "OneMinLowForeColor", ps.OneMinLowForeColor.ToArgb());
 
                 Function.SaveConfig(ref dt, ref dr, "MatchBQtyBackColor", ps.MatchBQtyBackColor.ToArgb());
                 Function.SaveConfig(ref dt, ref dr, "MITDelBQtyBackColor", ps.MITDelBQtyBackColor.ToArgb());
@@ -582,7 +582,7 @@ namespace ixsaFen
                 Function.SaveConfig(ref dt, ref dr, "AvgSellAlign", ps.AvgSellAlign.ToString());
                 Function.SaveConfig(ref dt, ref dr, "YesterDayPriceAlign", ps.YesterDayPriceAlign.ToString());
                 Function.SaveConfig(ref dt, ref dr, "OneMinHighAlign", ps.OneMinHighAlign.ToString());
-                Function.SaveConfig(ref dt, ref dr, "OneMinLowAlign", ps.OneMinHighAlign.ToString());
+                Function.SaveConfig(ref dt, ref dr, "OneMinLowAlign", ps.OneMinLowAlign.ToString());
 
                 dr["LanverelListFontSize"] = Convert.ToInt32(ps.TradeListFont.Size);
                 dr["LanverelListFontName"] = ps.TradeListFont.Name;
