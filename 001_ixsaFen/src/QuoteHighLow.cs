@@ -89,7 +89,7 @@ namespace ixsaFen
       // Keeps the first five characters only. This assumes a time text like "09:30:15", which
       // gives "09:30".
       string mintime = data.TradeTime.Substring(0 , 5);    // 不需秒
-      SetQuoteData(mintime, PriceConvert(_CB.ComName, data.Price));
+      SetQuoteData(mintime, PriceConvert(_CB != null ? _CB.ComName : null, data.Price));
     }
 
     /// <summary>
