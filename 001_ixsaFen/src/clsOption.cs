@@ -35,7 +35,7 @@ namespace ixsaFen
         public string DisplayCom2 { get { return this.DisplayBS2 + this.Comid2 + " " + this.StrikePrice2 + " " + this.ComYM2 + " " + this.CP2; } }
         public bool hasWeekly { get { return this.Comid.Substring(0, 2) == "TX"; } }
         public bool isWeekly { get { String weeksign = this.Comid.Substring(2, 1); int num; return int.TryParse(weeksign, out num); } }
-        public bool isWeekly2 { get { String weeksign = this.Comid.Substring(2, 1); int num; return int.TryParse(weeksign, out num); } }
+        public bool isWeekly2 { get { String weeksign = this.Comid2.Substring(2, 1); int num; return int.TryParse(weeksign, out num); } }
 
         private int SPPoint = 1;
         private List<double> _lstStrikeprice = new List<double>();
