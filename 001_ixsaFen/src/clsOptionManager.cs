@@ -56,14 +56,14 @@ namespace ixsaFen
                 if (IsSpecial == "1" || IsSpecial == "7")
                 { //一般較特殊
                     int indexPos = listIndex1.IndexOf(commodityDetail[1]);   //撈出之商品名稱, 是否存在於自訂義陣  List listIndex1
-                    // Only codes missing from listIndex1 are added. The Insert branch runs only
-                    // when indexPos is negative, so it would throw rather than insert.
+                    // Only codes missing from listIndex1 are added. A name already in the list is
+                    // skipped; the Insert branch needs a non-negative indexPos.
                     if (indexPos < 0)
                     {
                         if (!ListComId1.Contains(comName))
                             ListComId1.Add(comName);
 
-                        else
+                        else if (indexPos >= 0)
                             ListComId1.Insert(indexPos, comName);
                     }
                 }
