@@ -228,8 +228,9 @@ namespace ixsaFen
 
                     string filter2 = "ComType='" + ComType[tabComm.SelectedIndex] + "' and (ContractType= '2' or ContractType= '3')";
                     DataRow[] drProdBase2 = dtProductBase.Select(filter2, "Index");
-                    // ListComId2 is not cleared here, unlike ListComId1, so repeated visits to tab
-                    // 7 append to it.
+                    // ListComId2 is cleared here, like ListComId1, so repeated visits to tab 7
+                    // rebuild it.
+                    ListComId2.Clear();
                     for (int i = 0; i < drProdBase2.Length; i++)
                     {
                         ListComId2.Add(drProdBase2[i]["ComCName"].ToString());// 將要印出的PL1交易的商品ID加進list中。
