@@ -636,6 +636,8 @@ namespace ixsaFen
             }
         }
 
+        private HashSet<DataGridView> optDetailInit = new HashSet<DataGridView>();
+
         private void GetForeignOptProductDetail(ref DataGridView dgvDetail, int TBidx, string exchange, string comName, string comCname)
         {            
             // The strike column header holds the name of the product currently shown (it is set at
@@ -699,7 +701,7 @@ namespace ixsaFen
                 }
             }
             //===========================================
-            if (DataViewInit[tabComm.SelectedIndex] == false || ischange)
+            if (optDetailInit.Contains(dgvDetail) == false || ischange)
             {
                 for (int i = 0; i < dgvDetail.Columns.Count; i++)
                 {                    
@@ -735,7 +737,7 @@ namespace ixsaFen
                     }
                 }
                 dgvDetail.Columns["StrikePrice"].Width = 60;
-                DataViewInit[tabComm.SelectedIndex] = true;
+                optDetailInit.Add(dgvDetail);
             }
 
             // The product name stored here is what the early return at the top of this method
