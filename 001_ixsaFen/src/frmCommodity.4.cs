@@ -936,8 +936,8 @@ namespace ixsaFen
             }
 
             // X takes the second row (row index 1), and there is no digit check on the code box.
-            // If the grid has a single row, reading row 1 throws, and with no try/catch in this
-            // handler the exception is not caught here.
+            // If the grid has fewer than two rows, an 'F' tab selects nothing and the window stays
+            // open.
             if (e.KeyCode == Keys.X)
             {
                 if (tabArea.SelectedIndex == 0)
@@ -960,6 +960,10 @@ namespace ixsaFen
 
                         if (ComType[tabComm.SelectedIndex] == 'F')
                         {
+                            if (dgv.RowCount < 2)
+                            {
+                                return;
+                            }
                             fullComID = dgv["Symbol", 1].Value.ToString();
                             cBase = CommodityFunction.GetCommodityBase(tfcom, "TIMEX", fullComID);
                         }
