@@ -323,10 +323,10 @@ namespace ZalnoDor
                     }
 
                     
-                    // This returns rather than skipping the item, so one non-Timex item stops the
-                    // items after it from being sent.
+                    // This skips the item, so one non-Timex item does not stop the items after it
+                    // from being sent.
                     if (!Item.Commodity.IsTimexCommodity)
-                        return;
+                        continue;
 
                     // A zero-price ROD goes out as a market IOC, whatever Flag says. Otherwise
                     // Flag decides between market and limit.
