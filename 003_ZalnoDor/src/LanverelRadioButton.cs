@@ -30,7 +30,7 @@ namespace ZalnoDor
             return true;
          }
 
-         return base.ProcessDialogKey(keyData);
+         return base.IsInputKey(keyData);
       }
    }
 }
