@@ -109,8 +109,11 @@ namespace ZalnoDor
 
                 // Quote values go into the filter text unescaped, so an exchange or symbol with a
                 // quote mark would break the Select and end in the catch.
-                DataRow[] drs = dtMitTrade.Select(string.Format("DDSCExchange='{0}' and Symbol='{1}' and OrdQty>0", exchange, comId));
-                MITSendOrder(drs, matchPrice);
+                lock (dtMitTrade)
+                {
+                    DataRow[] drs = dtMitTrade.Select(string.Format("DDSCExchange='{0}' and Symbol='{1}' and OrdQty>0", exchange, comId));
+                    MITSendOrder(drs, matchPrice);
+                }
             }
             catch (Exception ex)
             {
