@@ -286,8 +286,10 @@ namespace ZalnoDor
                 if (Double.TryParse(oi.DealPrice, out price))
 				{
 					int Round = (oi.Exchange == "TIMEX") ? 2 : 4;
-					price = Math.Round(price, Round, MidpointRounding.AwayFromZero);
+					tf_oi.Price = Math.Round(price, Round, MidpointRounding.AwayFromZero);
                 }
+                tf_oi.CalPrtLos();
+                this.SetSum(oi.Account, orgPrtLos, tf_oi.PrtLos);
             }
 			catch(Exception e)
 			{
@@ -427,11 +429,14 @@ namespace ZalnoDor
 
 				// Rows are removed after the loop because a Hashtable cannot be changed while it
 				// is being enumerated.
-				foreach( string key in removeAL )
+				lock (HTOpenPosition)
 				{
-					this.ALOpenPosition.Remove(key);
-					this.HTOpenPosition.Remove(key);
-				} 
+					foreach( string key in removeAL )
+					{
+						this.ALOpenPosition.Remove(key);
+						this.HTOpenPosition.Remove(key);
+					}
+				}
 			}
 			catch(Exception e )
 			{
