@@ -481,6 +481,8 @@ namespace ZalnoDor
 			catch (Exception ex)
 			{
 				PublicVar.FillDebugLog("OrderObject.SentOrder:" + ex.Message);
+				if (RetVal == 0)
+					RetVal = -1;
 			}
 
 			// The debug line is written whether or not the send succeeded; its own failures are
