@@ -855,7 +855,7 @@ namespace ZalnoDor
                         // If a fast cancel acknowledgement already took DelQty off the working
                         // quantity, the report only updates the row. It drops the pending entry
                         // and returns, so the same quantity is not subtracted twice.
-                        // CancelOrderMapHT keeps its entry on this path.
+                        // CancelOrderMapHT drops its entry on this path too.
                         if (orderDetail.OrderFunc == 'D' && CancelOrderMapHT.Contains(orderDetail.Key))
                         {
                             orderDetail.RequestId = CancelOrderMapHT[orderDetail.Key].ToString();
@@ -866,8 +866,10 @@ namespace ZalnoDor
                                     if (((CancelDetail)CancelOrderAckHT[orderDetail.RequestId]).CancelAck) // 確保先回後來的取消不會影響庫存
                                     {
                                         CancelOrderAckHT.Remove(orderDetail.RequestId);
+                                        CancelOrderMapHT.Remove(orderDetail.Key);
                                         return;
                                     }
+                                    CancelOrderAckHT.Remove(orderDetail.RequestId);
                                 }
                             }
                         }
