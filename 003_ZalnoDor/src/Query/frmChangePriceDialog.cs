@@ -243,7 +243,8 @@ namespace ZalnoDor.Query
             if (e.KeyCode == Keys.Return)
             {
                 // Enter
-                double.TryParse(txtPrice.Text, out _returnPrice);
+                if (!double.TryParse(txtPrice.Text, out _returnPrice))
+                    return;
                 PublicVar.FillDebugLog(string.Format("自訂改單 Enter Event 商品 : {0}  價位 : {1} ", _cb.Symbol, _returnPrice));
                 this.DialogResult = DialogResult.OK;
             }
