@@ -116,7 +116,7 @@ namespace ZalnoDor.Query
                 {
                     // An unparsable strike leaves strikePrice at 0 and does not throw.
                     double.TryParse(p0016242.StrikePrice, out strikePrice);
-                    if (Exchange != "TIMEX")
+                    if (p0016242.Exchange != "TIMEX")
                     {
                         if (p0016242.CP == 'C' || p0016242.CP == 'P')
                         {
@@ -124,10 +124,10 @@ namespace ZalnoDor.Query
                             // settlement-price factor before the commodity lookup; with a factor
                             // of 100, 950000 becomes 9500. A factor of 0 makes the decimal
                             // division throw, so ComView and the later fields stay empty.
-                            strikePrice = Convert.ToDouble(Convert.ToDecimal(strikePrice) / ixsaFen.Function.GetFactor(Exchange, comID, ixsaFen.Function.FactorKind.SettlementPrice));
+                            strikePrice = Convert.ToDouble(Convert.ToDecimal(strikePrice) / ixsaFen.Function.GetFactor(p0016242.Exchange, comID, ixsaFen.Function.FactorKind.SettlementPrice));
                         }
                     }
-                    ixsaFen.CommodityBase cb = ixsaFen.CommodityFunction.GetCommodityBase(PublicVar.tct.tfcom, Exchange, comID, p0016242.ComYM, p0016242.CP, strikePrice);
+                    ixsaFen.CommodityBase cb = ixsaFen.CommodityFunction.GetCommodityBase(PublicVar.tct.tfcom, p0016242.Exchange, comID, p0016242.ComYM, p0016242.CP, strikePrice);
                     ComView = cb.ComNameDisplay;
                     Side = side;
                     MatchDate = trdDT;
