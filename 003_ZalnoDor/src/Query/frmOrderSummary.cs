@@ -671,16 +671,21 @@ namespace ZalnoDor.Query
                 if (OrderHT.Contains(key))//委託書號存在修改
                 {
                     // A known order with no quantity left is taken out of all three collections.
-                    // The grid rows are cleared and the row count reset, so virtual rows re-index
-                    // to the shrunk OrderAL.
+                    // Only its grid row is removed, so virtual rows re-index to the shrunk OrderAL
+                    // and the other rows keep their visibility; stripes below it are recomputed.
                     if (Convert.ToInt32(dr["LeaveQty"]) == 0)
                     {
-                        dgvData.Rows.Clear();
+                        row = OrderAL.IndexOf(key);
 
                         OrderHT.Remove(key);
                         OrderAL.Remove(key);
                         ((ArrayList)SymbolHT[dr["ComID"].ToString()]).Remove(key);
+                        dgvData.Rows.RemoveAt(row);
                         dgvData.RowCount = OrderHT.Count;
+                        for (int i = row; i < dgvData.RowCount; i++)
+                        {
+                            if (dgvData.Rows[i].Visible) { dgvData.Rows[i].DefaultCellStyle.BackColor = GetBackColor(i); }
+                        }
                         // Returning here skips the visibility step below, which would index a row
                         // that no longer exists.
                         return;
