@@ -905,17 +905,17 @@ namespace ZalnoDor
                 }
                 else if (CommBase.ComType == 'F' && CommBase.ContractType == '2')
                 {
-                    tickP = ixsaFen.Function.GetStkFutQuoteGap(Price);
+                    tickP = ixsaFen.Function.GetStkFutQuoteGap(rtnPrice);
                 }
                 else if (CommBase.ComType == 'O')
                 {
                     if (CommBase.ContractType != '2')
                     {
-                        tickP = ixsaFen.Function.GetOptQuoteGap(CommBase.ComName, Price, CommBase.Tick);
+                        tickP = ixsaFen.Function.GetOptQuoteGap(CommBase.ComName, rtnPrice, CommBase.Tick);
                     }
                     else
                     {
-                        tickP = ixsaFen.Function.GetStkOptQuoteGap(Price);
+                        tickP = ixsaFen.Function.GetStkOptQuoteGap(rtnPrice);
                     }
                 }
 
