@@ -126,9 +126,8 @@ namespace ZalnoDor
                                 if (Math.Abs(StopPLOrders[st]) > qty)
                                 {
                                     PublicVar.tct.TradeChangeQty(brokerid, account, trader, st, cmdid, qty);
-                                    // Subtracts a positive qty from the signed value. This moves a
-                                    // negative, sell-side quantity further from zero.
-                                    StopPLOrders[StopPLOrderList[cmdid][i]] = StopPLOrders[StopPLOrderList[cmdid][i]] - qty;
+                                    // Moves the signed value toward zero by qty, keeping its side.
+                                    StopPLOrders[StopPLOrderList[cmdid][i]] = StopPLOrders[StopPLOrderList[cmdid][i]] - Math.Sign(StopPLOrders[StopPLOrderList[cmdid][i]]) * qty;
                                     CommodityBase cb = CommodityFunction.GetCommodityBase(PublicVar.tct.tfcom, "TIMEX", cmdid);
                                     PublicVar.FillDebugLog("ChangeMITandProfitOrder : 停利單 > 手動平倉 : 部分刪單停利單");
                                     break;
@@ -173,18 +172,21 @@ namespace ZalnoDor
 
 
         /// <summary>
-        /// Duplicate rid values throw from Dictionary.Add. This method takes no lock, unlike the
-        /// other writers.
+        /// Duplicate rid values throw from Dictionary.Add. This method takes the StopPLOrderList
+        /// lock, like the other writers.
         /// </summary>
         public void AddStopPLOrder(string cmdid, string rid, int qty)
         {
-            if (!StopPLOrderList.ContainsKey(cmdid))
+            lock (StopPLOrderList)
             {
-                List<string> tmp = new List<string>();
-                StopPLOrderList.Add(cmdid, tmp);
+                if (!StopPLOrderList.ContainsKey(cmdid))
+                {
+                    List<string> tmp = new List<string>();
+                    StopPLOrderList.Add(cmdid, tmp);
+                }
+                StopPLOrderList[cmdid].Add(rid);
+                StopPLOrders.Add(rid, qty);
             }
-            StopPLOrderList[cmdid].Add(rid);
-            StopPLOrders.Add(rid, qty);
 
             PublicVar.FillDebugLog("AddStopPLOrder : "+cmdid+" "+rid+" "+qty.ToString());
         }
