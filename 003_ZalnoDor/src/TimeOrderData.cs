@@ -383,9 +383,14 @@ namespace ZalnoDor
             {
                 lock (DT_TimeOrder)
                 {
-                    // Rows.Find looks up by DataSn, the serial not yet issued, so this only
-                    // matches a row that already holds that serial.
-                    DataRow dr = DT_TimeOrder.Rows.Find(new object[10] { DataSn, comp, actno, time, comid, bs, tick, ordertype, price, timeforce });
+                    // Looks for an existing row with the same key apart from Sn, which differs
+                    // for every row.
+                    DataRow dr = DT_TimeOrder.Rows.Cast<DataRow>().FirstOrDefault(r =>
+                        (string)r["Company"] == comp && (string)r["ActNo"] == actno &&
+                        (DateTime)r["OrderTime"] == time && (string)r["ComID"] == comid &&
+                        (string)r["BS"] == bs && (int)r["Tick"] == tick &&
+                        (string)r["OrderType"] == ordertype && (decimal)r["OrderPrice"] == price &&
+                        (string)r["TimeForce"] == timeforce);
 
                     if (dr == null)
                     {
