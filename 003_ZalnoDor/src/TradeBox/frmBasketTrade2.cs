@@ -558,8 +558,8 @@ namespace ZalnoDor.TradeBox
                 if (Qty < 0)
                     return;
                 // The cell shows the count without a sign, so the typed count takes the sign of
-                // the line's current CustomQty. Typing 5 on a line holding -6 stores -5.
-                if (PublicVar.BasketTrade.GetBasketSet(cbGroup.Text)[dgvData.CurrentCell.RowIndex].CustomQty > 0)
+                // the line's base Qty. Typing 5 on a line holding -6 stores -5.
+                if (PublicVar.BasketTrade.GetBasketSet(cbGroup.Text)[dgvData.CurrentCell.RowIndex].Qty > 0)
                     PublicVar.BasketTrade.GetBasketSet(cbGroup.Text)[dgvData.CurrentCell.RowIndex].CustomQty = Qty;
                 else
                     PublicVar.BasketTrade.GetBasketSet(cbGroup.Text)[dgvData.CurrentCell.RowIndex].CustomQty = Qty * -1;
