@@ -24,6 +24,10 @@ namespace ZalnoDor.TradeBox
         /// commodity can be added again with other values.
         /// </summary>
         private CommodityBase cb = null;
+        /// <summary>
+        /// True while the price cell being edited had its ROD condition switched to IOC by a zero price.
+        /// </summary>
+        private bool priAutoIOC = false;
 
         private IContainer components;
 
@@ -244,6 +248,11 @@ namespace ZalnoDor.TradeBox
         {
             try
             {
+                if (this.cbStrategyName.SelectedIndex <= 0)
+                {
+                    MessageBox.Show("請選擇群組");
+                    return;
+                }
                 string org = this.cbStrategyName.Text;
                 List<string> msg = PublicVar.BasketTrade.GetAllStrategyName();
                 LanverelInputBox input = new LanverelInputBox("群組改名", this.Top, this.Left);
@@ -483,6 +492,7 @@ namespace ZalnoDor.TradeBox
                 }
                 else if (this.dgvData.Columns[this.dgvData.CurrentCell.ColumnIndex].Name.Equals("Price"))
                 {
+                    this.priAutoIOC = false;
                     TextBox textBox = e.Control as TextBox;
                     textBox.TextChanged += new EventHandler(this.txtPri_TextChanged);
                 }
@@ -522,10 +532,12 @@ namespace ZalnoDor.TradeBox
                 if (pri == 0 && this.showSet[this.dgvData.CurrentCell.RowIndex].RIF == BasketTrade.TIF.ROD)
                 {
                     this.showSet[this.dgvData.CurrentCell.RowIndex].RIF = BasketTrade.TIF.IOC;
+                    this.priAutoIOC = true;
                 }
-                else
+                else if (pri != 0 && this.priAutoIOC)
                 {
                     this.showSet[this.dgvData.CurrentCell.RowIndex].RIF = BasketTrade.TIF.ROD;
+                    this.priAutoIOC = false;
                 }
                 this.dgvData.Invalidate();
             }
