@@ -95,8 +95,8 @@ namespace ZalnoDor
                 dgvTradeBox.ReadOnly = true;
                 dgvTradeBox.RowHeadersVisible = false;
                 dgvTradeBox.ScrollBars = ScrollBars.Vertical;
-                // Column order matters: TradeBoxAction reads the price from column index 4, which
-                // in this layout is Price.
+                // Column order matters: TradeBoxAction reads the price from the column named
+                // Price, which in this layout is at index 4.
                 TradeBoxGridViewAddColumn(ref dgvTradeBox, "MITDelBQty", (Variables.UI_Language == "en-US") ? "MIT Buy" : "觸刪", PublicVar.ps.MITDelBQtyBackColor, PublicVar.ps.MITDelBQtyForeColor, PublicVar.ps.MITDelBQtyAlign);
                 TradeBoxGridViewAddColumn(ref dgvTradeBox, "MITBQty", (Variables.UI_Language == "en-US") ? "MIT Buy" : "觸買", PublicVar.ps.MITBQtyBackColor, PublicVar.ps.MITBQtyForeColor, PublicVar.ps.MITBQtyAlign);
                 TradeBoxGridViewAddColumn(ref dgvTradeBox, "OrdBQty", (Variables.UI_Language == "en-US") ? "Buy" : "委買", PublicVar.ps.BuyQtyBackColor, PublicVar.ps.BuyQtyForeColor, PublicVar.ps.BuyQtyAlign);
@@ -905,7 +905,7 @@ namespace ZalnoDor
                             break;
                         case "2":
                             //刪全單
-                            PublicVar.tct.CancelBySymbol(item);
+                            DelAllOrder(item);
                             break;
                         case "3":
                             //刪買單
@@ -1239,10 +1239,9 @@ namespace ZalnoDor
                                     }
                                     if (newrowid <= dgvTradeBox.RowCount)
                                     {
-                                        // Column index 4 is the hidden Price column only while the
-                                        // MIT columns come first. In the non-MIT layout, index 4
-                                        // is a different column.
-                                        strprice = dgvTradeBox[4, newrowid].Value.ToString();
+                                        // The hidden Price column is looked up by name, so
+                                        // both layouts read the price.
+                                        strprice = dgvTradeBox["Price", newrowid].Value.ToString();
                                         price = Convert.ToDouble(strprice);
                                         PublicVar.tct.TradeNewOrder(tradeItem, "B", price);
                                     }
@@ -1273,7 +1272,7 @@ namespace ZalnoDor
                                     }
                                     if (newrowid <= dgvTradeBox.RowCount)
                                     {
-                                        strprice = dgvTradeBox[4, newrowid].Value.ToString();
+                                        strprice = dgvTradeBox["Price", newrowid].Value.ToString();
                                         price = Convert.ToDouble(strprice);
                                         PublicVar.tct.TradeNewOrder(tradeItem, "S", price);
                                     }
@@ -1361,9 +1360,9 @@ namespace ZalnoDor
                             }
                             break;
                         case "MITBQty":
-                            // This compares only with the last trade price. With lastMatchPrice at
-                            // 0, every positive buy trigger gets status 2.
-                            if (price > lastMatchPrice)
+                            // If there is no last trade, the reference price is used for the
+                            // comparison, as in the single-account path.
+                            if (price > ((lastMatchPrice == 0) ? tradeInfo.ReferencePrice : lastMatchPrice))
                             {
                                 status = 2;
                             }
@@ -1399,7 +1398,7 @@ namespace ZalnoDor
                                         }
                                         if (newrowid <= dgvTradeBox.RowCount)
                                         {
-                                            strprice = dgvTradeBox[4, newrowid].Value.ToString();
+                                            strprice = dgvTradeBox["Price", newrowid].Value.ToString();
                                             double spreadprice = Convert.ToDouble(strprice);
                                             PublicVar.tct.TradeNewOrder(tradeItem, "B", spreadprice);
                                         }
@@ -1433,7 +1432,7 @@ namespace ZalnoDor
                                         }
                                         if (newrowid <= dgvTradeBox.RowCount)
                                         {
-                                            strprice = dgvTradeBox[4, newrowid].Value.ToString();
+                                            strprice = dgvTradeBox["Price", newrowid].Value.ToString();
                                             double spreadprice = Convert.ToDouble(strprice);
                                             PublicVar.tct.TradeNewOrder(tradeItem, "S", spreadprice);
                                         }
@@ -1445,9 +1444,9 @@ namespace ZalnoDor
                             PublicVar.tct.CancelByPrice(tradeItem, "S", price);
                             break;
                         case "MITSQty":
-                            // This compares only with the last trade price. With lastMatchPrice at
-                            // 0, a positive sell trigger is never below it, so status stays 1.
-                            if (price < lastMatchPrice)
+                            // If there is no last trade, the reference price is used for the
+                            // comparison, as in the single-account path.
+                            if (price < ((lastMatchPrice == 0) ? tradeInfo.ReferencePrice : lastMatchPrice))
                             {
                                 status = 2;
                             }
