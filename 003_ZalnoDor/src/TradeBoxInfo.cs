@@ -599,9 +599,9 @@ namespace ZalnoDor
 					lock(tempTradeboxData)
 					{
 						if(BidAsk == ixsaFen.BestTypeEnum.Bid)
-							tempTradeboxData.SetBidQuote(Convert.ToInt32(NewPrice));
+							tempTradeboxData.SetBidQuote(GetBestQty(BidAsk , NewPrice));
 						else 
-							tempTradeboxData.SetAskQuote(Convert.ToInt32(NewPrice));
+							tempTradeboxData.SetAskQuote(GetBestQty(BidAsk , NewPrice));
 					}
 					index = TradeBoxIndex.IndexOf(NewPrice);
 					if(index >= 0 && !nList.Contains(index))
@@ -614,9 +614,9 @@ namespace ZalnoDor
 					lock(tempTradeboxData)
 					{
 						if(BidAsk == ixsaFen.BestTypeEnum.Bid)
-							tempTradeboxData.SetBidQuote(Convert.ToInt32(NewPrice));
+							tempTradeboxData.SetBidQuote(GetBestQty(BidAsk , Double.MaxValue));
 						else 
-							tempTradeboxData.SetAskQuote(Convert.ToInt32(NewPrice));
+							tempTradeboxData.SetAskQuote(GetBestQty(BidAsk , Double.MaxValue));
 					}
 					index = TradeBoxIndex.IndexOf(Double.MaxValue);
 					if(index >= 0)
@@ -628,6 +628,24 @@ namespace ZalnoDor
 				PublicVar.FillDebugLog("TradeBoxInfo.SetFiveQuote:" + ex.Message);
 			}
 			return nList;
+		}
+		
+		private int GetBestQty(ixsaFen.BestTypeEnum BidAsk , double price)
+		{
+			ixsaFen.clsBest5 quote = (BidAsk == ixsaFen.BestTypeEnum.Bid)?BidQuote:AskQuote;
+			if(quote == null)
+				return 0;
+			if(price == Double.MaxValue)
+				return quote.GetTotalQty();
+			double p;
+			int q;
+			for(int i = 0 ; i < PublicVar.BestCount ; i++)
+			{
+				quote.GetBest5PriceAndQty(i , out p , out q);
+				if(p == price)
+					return q;
+			}
+			return 0;
 		}
 		
 		//漲跌停
