@@ -23,6 +23,7 @@ namespace ZalnoDor
         private System.Threading.Timer reConnectTimer;
 
         public bool Connected = false;
+        private bool connectFailed = false;
         public bool DisConnected = false;
         public bool LoginSuccess = false;
         public bool ConnDispose = false;
@@ -257,8 +258,8 @@ namespace ZalnoDor
 
         /// <summary>
         /// Resolves the trade server list, connects to the first address, and blocks until the
-        /// CONNECT_READY status sets Connected. The loop has no timeout, so if that status never
-        /// arrives, this call never returns.
+        /// CONNECT_READY status sets Connected or a CONNECT_FAIL status arrives. The loop has no
+        /// timeout, so if neither status arrives, this call never returns.
         /// </summary>
         public bool ConnToTaiFexCom()
         {
@@ -316,9 +317,10 @@ namespace ZalnoDor
                 PublicVar.FillDebugLog("ConnToTaiFexCom:" + hostip + ":" + port.ToString());
                 // The connect result arrives asynchronously through tfcom_OnGetStatus. The
                 // handlers must be attached before this call so the status is not missed.
+                connectFailed = false;
                 tfcom.Connect(hostip, port, 5000);
                 //轉由 tfcom_OnGetStatus 事件發生時再傳出所需的訊號值
-                while (!Connected)
+                while (!Connected && !connectFailed)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -379,9 +381,10 @@ namespace ZalnoDor
                 tfcom.OnRcvServerTime += new Smart.OnRcvServerTime_EventHandler(tfcom_OnRcvServerTime);
                 tfcom.OnRecoverStatus += new Smart.OnRecover_EvenHandler(tfcom_OnRecoverStatus);
                 PublicVar.FillDebugLog("ConnToTaiFexCom:" + hostip + ":" + port.ToString());
+                connectFailed = false;
                 tfcom.Connect(hostip, port, 5000);
                 //轉由 tfcom_OnGetStatus 事件發生時再傳出所需的訊號值
-                while (!Connected)
+                while (!Connected && !connectFailed)
                 {
                     System.Threading.Thread.Sleep(100);
                 }
@@ -602,6 +605,7 @@ namespace ZalnoDor
                         }
                         retMsg = encoding.GetString(msg);
                         PublicVar.FillMsgLog(retMsg);
+                        this.connectFailed = true;
                         this.Connected = false;                        
                         onTradeLogined(false);
                         PublicVar.PopMessage("交易錯誤", "連線失敗");
@@ -625,6 +629,8 @@ namespace ZalnoDor
                         // package after logging in again, and the recovery counters compare
                         // against its count.
                         PublicVar.AccountList.Clear();
+                        OMRecoverCount = 0;
+                        OMRecoverForeighCount = 0;
                         PublicVar.PopMessage("交易錯誤", "交易斷線");
                         if (PublicVar.fn.DisconnectVoice)
                         {
@@ -775,11 +781,13 @@ namespace ZalnoDor
                 send.SetSideFlag(side);
                 send.SetTimeInForce(timeinforce);
                 // The quantity is cast to ushort, so values outside 0 to 65535 wrap around. Any
-                // exception in these setters leaves a partly filled order that is still returned.
+                // exception in these setters is logged and passed on to the caller.
                 send.Qty = (ushort)qty;
             }
             catch (Exception er1)
             {
+                PublicVar.FillDebugLog("TradeComTrade.GetOrderObject:" + er1.Message);
+                throw;
             }
             return send;
         }
@@ -811,6 +819,8 @@ namespace ZalnoDor
             }
             catch (Exception er1)
             {
+                PublicVar.FillDebugLog("TradeComTrade.GetOrderObject:" + er1.Message);
+                throw;
             }
             return send;
         }
@@ -1044,7 +1054,7 @@ namespace ZalnoDor
                         lock (PublicVar.hsStopLossOrderRequestId)
                         {
                             PublicVar.hsStopLossOrderRequestId.Add(send.RequestId.ToString(), MatchNo);
-                            PublicVar.hsStopLossOrderRequestId.Add(MatchNo, send.RequestId.ToString());
+                            PublicVar.hsStopLossOrderRequestId[MatchNo] = send.RequestId.ToString();
                             PublicVar.FillDebugLog("hsStopLossOrderRequestId.Add : [" + send.RequestId + "," + MatchNo + "]");
                         }
                     }
@@ -1324,6 +1334,10 @@ namespace ZalnoDor
                 {
                     DataTable dt = PublicVar.dsTrade.Tables[PublicVar.TradeTableList.order.ToString()];
                     string criteria = "Company='" + tradeItem.Company + "' and ActNo='" + tradeItem.Actno + "' and ComID='" + tradeItem.Symbol + "' and LeaveQty>0 and Status='委託成功!'";
+                    if (ixsaFen.Variables.LoginType != 'A')
+                    {
+                        criteria = criteria + " and Trader='" + tradeItem.Trader + "'";
+                    }
                     string stort = "ServerTime desc, CliOrderNo desc";
 
                     // The newest accepted resting order on the same side is amended first. For
@@ -1464,6 +1478,12 @@ namespace ZalnoDor
         /// has already filled alAddressList.
         /// </summary>
         public void ReConnect() {
+            if (alAddressList.Count == 0)
+            {
+                PublicVar.FillDebugLog("ReConnectToTaiFexCom:" + tfcom.ServerHost + ":" + tfcom.ServerPort.ToString());
+                tfcom.Connect(tfcom.ServerHost, tfcom.ServerPort, tfcom.ConnectTimeout);
+                return;
+            }
             for (int i = 0; i < alAddressList.Count; i++)
             {
                 if ((bool)alAddressAvalible[alAddressList[i].ToString()])
