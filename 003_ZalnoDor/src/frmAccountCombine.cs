@@ -34,8 +34,11 @@ namespace ZalnoDor
                 }
                 if (File.Exists(Application.StartupPath + "\\EVTAVIKSetting.evtavik"))
                 {
-                    StreamReader reader = new StreamReader(Application.StartupPath + "\\EVTAVIKSetting.evtavik");
-                    string HexString = reader.ReadToEnd();
+                    string HexString;
+                    using (StreamReader reader = new StreamReader(Application.StartupPath + "\\EVTAVIKSetting.evtavik"))
+                    {
+                        HexString = reader.ReadToEnd();
+                    }
                     HexString = HexString.Replace("\r\n", "");
                     string[] hexBytes = HexString.Split('-');
                     byte[] Origbyte = new byte[hexBytes.Length];
