@@ -638,6 +638,14 @@ namespace ZalnoDor
         /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                foreach (BasicQuote bq in BqLists)
+                {
+                    bq.onQuoteEvent -= bq_onQuoteEvent;
+                }
+                BqLists.Clear();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
