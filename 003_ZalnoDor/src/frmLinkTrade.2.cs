@@ -49,7 +49,7 @@ namespace ZalnoDor
 					if(TBitem[idx].LastMatchPrice!=matchPrice || TBitem[idx].LastMatchQty!=matchQty)
 					{
 						if(TBitem[idx].LastMatchPrice!=matchPrice) ClearPreQuote(idx,ref dgvTradeBox);
-						ShowLastQuote(idx,ref dgvTradeBox,matchPrice,cumQty);					
+						ShowLastQuote(idx,ref dgvTradeBox,matchPrice,matchQty);					
 					}
 				}
 				
