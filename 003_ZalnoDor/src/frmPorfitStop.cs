@@ -293,6 +293,7 @@ namespace ZalnoDor
                 PublicVar.FillDebugLog(this.Name + ".Form_Closing.");
                 // Closing always stops the wizard, whatever the button showed.
                 PublicVar.StopProfit = false;
+                MITTrade.ProfitMIT = false;
                 PublicVar.FillDebugLog("停利OCO視窗關閉, 停利精靈停止!");
                 PublicVar.dtCustomStopPL.Clear();
                 // Later users of dtCustomStopPL must allow for null. The next window creates a
