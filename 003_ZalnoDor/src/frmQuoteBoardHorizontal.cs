@@ -361,70 +361,69 @@ namespace ZalnoDor
                 // family. If that leaves select empty, Select returns every row.
                 if (type == Type_mode.All)
                 {
-                    // Hot needs at least one month for the family and Two_Near needs at least two.
-                    // Otherwise the indexer throws, and it also throws if the family has no key at
-                    // all.
+                    // Two_Near uses the nearest listed month when the family has only one. A family
+                    // with no listed months matches only rows whose month is empty.
                     if (month == Month_mode.Hot)
-                        select = "month = '" + CmdMonthList["TXF"][0].ToString() + "'";
+                        select = "month = '" + NearMonth("TXF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select = "month <= '" + CmdMonthList["TXF"][1].ToString() + "'";
+                        select = "month <= '" + NearMonth("TXF", 1) + "'";
                 }
                 else if (type == Type_mode.TXF)
                 {
                     select = "type = 'TXF'";
 
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["TXF"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("TXF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["TXF"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("TXF", 1) + "'";
                 }
                 else if (type == Type_mode.MXF)
                 {
                     select = "type = 'MXF'";
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["MXF"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("MXF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["MXF"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("MXF", 1) + "'";
                 }
                 else if (type == Type_mode.EXF)
                 {
                     select = "type = 'EXF'";
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["EXF"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("EXF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["EXF"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("EXF", 1) + "'";
                 }
                 else if (type == Type_mode.FXF)
                 {
                     select = "type = 'FXF'";
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["FXF"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("FXF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["FXF"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("FXF", 1) + "'";
                 }
                 else if (type == Type_mode.T5F)
                 {
                     select = "type = 'T5F'";
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["T5F"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("T5F", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["T5F"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("T5F", 1) + "'";
                 }
                 else if (type == Type_mode.TGF)
                 {
                     select = "type = 'TGF'";
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["TGF"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("TGF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["TGF"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("TGF", 1) + "'";
                 }
                 else if (type == Type_mode.XIF)
                 {
                     select = "type = 'XIF'";
                     if (month == Month_mode.Hot)
-                        select += " and month = '" + CmdMonthList["XIF"][0].ToString() + "'";
+                        select += " and month = '" + NearMonth("XIF", 0) + "'";
                     else if (month == Month_mode.Two_Near)
-                        select += " and month <= '" + CmdMonthList["XIF"][1].ToString() + "'";
+                        select += " and month <= '" + NearMonth("XIF", 1) + "'";
                 }
                 
                 DataRow[] rows = DT_Products.Select(select);
@@ -469,6 +468,13 @@ namespace ZalnoDor
             // Rebinding rebuilds the grid columns, so the last column choice is applied again
             // after each rebuild. On the first call dtColumnSetting is still unset.
             ColumnSettingCallBack(dtColumnSetting);
+        }
+        private string NearMonth(string type, int index)
+        {
+            List<int> months;
+            if (!CmdMonthList.TryGetValue(type, out months) || months.Count == 0)
+                return string.Empty;
+            return months[Math.Min(index, months.Count - 1)].ToString();
         }
         /// <summary>
         /// Updates every row whose CmdID equals the quote's symbol. Event types other than match
