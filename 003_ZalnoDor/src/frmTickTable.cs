@@ -307,6 +307,13 @@ namespace ZalnoDor
             // The row count comes from the item text. If the text is not an integer, TryParse sets
             // maxCount to 0 and the grid shows no rows.
             int.TryParse(cbDisplayRows.Items[cbDisplayRows.SelectedIndex].ToString(), out maxCount);
+            lock (DataSets_)
+            {
+                while (DataSets_.Count < maxCount)
+                {
+                    DataSets_.Add(new DisplayData());
+                }
+            }
             dgvTickTable.RowCount = maxCount;
         }
         private void btnInColor_Click(object sender, EventArgs e)
@@ -412,7 +419,7 @@ namespace ZalnoDor
                         // latest fill.
                         DataSets_.Insert(0, dd);
 
-                        if (DataSets_.Count > 20)
+                        while (DataSets_.Count > maxCount)
                         {
                             DataSets_.RemoveAt(maxCount);
                         }
@@ -508,11 +515,11 @@ namespace ZalnoDor
                 {
                     if (dtDetailFormSetting.Rows[0]["FontBold"].ToString().Equals("True", StringComparison.OrdinalIgnoreCase))
                     {
-                        dgvTickTable.Font = new Font(dtDetailFormSetting.Rows[0]["FontName"].ToString(), Convert.ToInt16(dtDetailFormSetting.Rows[0]["FontSize"].ToString()), FontStyle.Bold);
+                        dgvTickTable.Font = new Font(dtDetailFormSetting.Rows[0]["FontName"].ToString(), Convert.ToSingle(dtDetailFormSetting.Rows[0]["FontSize"].ToString()), FontStyle.Bold);
                     }
                     else
                     {
-                        dgvTickTable.Font = new Font(dtDetailFormSetting.Rows[0]["FontName"].ToString(), Convert.ToInt16(dtDetailFormSetting.Rows[0]["FontSize"].ToString()));
+                        dgvTickTable.Font = new Font(dtDetailFormSetting.Rows[0]["FontName"].ToString(), Convert.ToSingle(dtDetailFormSetting.Rows[0]["FontSize"].ToString()));
                     }
                 }
 
