@@ -91,6 +91,7 @@ namespace ZalnoDor
         public String InternalServer = "";
         private ArrayList RetrivedQuoteList = new ArrayList();
         private System.Threading.Timer reConnectTimer;
+        private int reConnectBusy = 0;
         private TimeSpan tsLastConnectTime;
         private Hashtable alAddressAvalible = new Hashtable();
         private ArrayList alAddressList;
@@ -110,8 +111,9 @@ namespace ZalnoDor
         /// </summary>
         public void ConnectDispose()
         {
-            if (quoteCom != null) quoteCom.Dispose();
             ConnDispose = true;
+            if (this.reConnectTimer != null) { this.reConnectTimer.Dispose(); this.reConnectTimer = null; }
+            if (quoteCom != null) quoteCom.Dispose();
         }
 
         public void ConnToiQuote()
@@ -430,7 +432,7 @@ namespace ZalnoDor
 
                             // The null check keeps repeated disconnects from stacking several
                             // timers. The LOGINED branch disposes the timer and clears it.
-                            if (PublicVar.systemEnable && PublicVar.fn.AutoReConnect && this.reConnectTimer == null)
+                            if (PublicVar.systemEnable && PublicVar.fn.AutoReConnect && this.reConnectTimer == null && !ConnDispose)
                             {
                                 // AutoReConnectGap is in seconds and the timer takes milliseconds.
                                 // A gap of 5 gives a first tick and a repeat interval of 5000 ms
@@ -476,12 +478,21 @@ namespace ZalnoDor
 
         private void reConnectTimer_Tick(Object sender)
         {
-            // The timer keeps firing at each period until a login succeeds. Every tick that is not
-            // yet LOGINED starts a full pass over the addresses.
-            if (quoteCom.ComStatus != COM_STATUS.LOGINED)
+            if (ConnDispose) return;
+            if (System.Threading.Interlocked.CompareExchange(ref reConnectBusy, 1, 0) != 0) return;
+            try
             {
-                PublicVar.FillMsgLog("Quote:斷線重連!");
-                LoginToValidServer();
+                // The timer keeps firing at each period until a login succeeds. Every tick that is not
+                // yet LOGINED starts a full pass over the addresses.
+                if (quoteCom.ComStatus != COM_STATUS.LOGINED)
+                {
+                    PublicVar.FillMsgLog("Quote:斷線重連!");
+                    LoginToValidServer();
+                }
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref reConnectBusy, 0);
             }
         }
         #endregion
