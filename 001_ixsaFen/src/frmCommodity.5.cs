@@ -40,6 +40,7 @@ namespace ixsaFen
                         // is still called, with an empty string or null.
                         if (ComType[tabComm.SelectedIndex] == 'F')
                         {
+                            if (dgv.RowCount < 2) return;
                             commodity = dgv["Symbol", 1].Value.ToString();
                             commdty = CommodityFunction.GetCommodityBase(tfcom, "TIMEX", commodity);
                         }
@@ -197,6 +198,7 @@ namespace ixsaFen
                         if (dgv[0, 0].Value == DBNull.Value) return;
                         if (ComType[tabComm.SelectedIndex] == 'F')
                         {
+                            if (dgv.RowCount < 2) return;
                             commodity = dgv["Symbol", 1].Value.ToString();
                             commdty = CommodityFunction.GetCommodityBase(tfcom, "TIMEX", commodity);
                         }
