@@ -145,6 +145,9 @@ public class OrderJobsTests
         saved.SaveSetting();
 
         frmBasketTrade2 basket = Open<frmBasketTrade2>(main, "basketToolStripMenuItem");
+        var items = PublicVar.BasketTrade.GetBasketSet("組一");    // a foreign item first (not sent) must not stop the rest
+        items.Insert(0, new BasketTradeSet { Commodity = CommodityFunction.GetCommodityBase(PublicVar.tct.tfcom, "CME", "ES"), Qty = 1 });
+        PublicVar.BasketTrade.ModifyBasketTrade("組一", items);
         Find<ComboBox>(basket, "cbGroup").SelectedItem = "組一";
         Find<NumericUpDown>(basket, "nudFactor").Value = 2;
         Find<Button>(basket, "btnSendGroupOrder").PerformClick();
