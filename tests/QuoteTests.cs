@@ -134,4 +134,15 @@ public class QuoteTests
             }
         }
     });
+
+    // Each tick step takes the gap of the price it steps from: a stock future 3 ticks up from 998 passes 1000, above
+    // which the gap is 5.
+    [Fact]
+    public void TickStepsAcrossAPriceBandTakeTheNewBandsGap() => ProgramFolder.Run(() =>
+    {
+        PublicVar.tct.tfcom = new Smart.TaiFexCom("localhost", 8000, "TDX");
+        var cdf = ixsaFen.CommodityFunction.GetCommodityBase(PublicVar.tct.tfcom, NearMonth("CDF"));
+        QuoteReport.GetPriceFormTick(cdf, 998, 3, out double up);
+        Assert.Equal(1005, up);
+    });
 }
