@@ -133,6 +133,23 @@ public class TradeBoxTests
         Assert.Equal(("B", 4), ((string)Orders.Rows[0]["BS"], Convert.ToInt32(Orders.Rows[0]["OrderQty"])));
     });
 
+    // 刪全單 (kind 2) deletes the box's touch orders too, as its button does.
+    [Fact]
+    public void TheDeleteAllHotKeyAlsoDeletesTheMITOrders() => ProgramFolder.Run(() =>
+    {
+        frmTradeBox box = OpenBox(out frmMain main);
+        Find<CheckBox>(box, "chkMITT").Checked = true;
+        var ladder = Find<DataGridView>(box, "dgvTradeBox");
+        Click(ladder, "MITBQty", Row(ladder, box.TBitem.ComInfo.FallPrice + 100));   // far below the market: it waits
+        DataRow mit = MITTrade.MIT.dtMitTrade.Rows[0];
+        Assert.True(Convert.ToInt32(mit["OrdQty"]) > 0);
+        DataRow row = PublicVar.dsShortKey.Tables["ShortKey"].NewRow();
+        row["SKey"] = "F7"; row["Kind"] = "2"; row["BS"] = "B"; row["Qty"] = 0; row["Price"] = 0; row["Condition"] = "ROD";
+        PublicVar.dsShortKey.Tables["ShortKey"].Rows.Add(row);
+        typeof(Control).GetMethod("OnKeyUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { new KeyEventArgs(Keys.F7) });
+        Wait(() => Convert.ToInt32(mit["OrdQty"]) == 0);
+    });
+
     [Fact]
     public void ANewBoxStartsWithTheSettingsTheLastOneClosedWith() => ProgramFolder.Run(() =>
     {
