@@ -97,6 +97,22 @@ public class MainProgramTests
         Assert.Equal(2, PublicVar.AccountList.Count);
     });
 
+    // While the trade server is down the connect fails, and the start is told so instead of waiting for ever.
+    [Fact]
+    public void AFailedTradeConnectReturnsFalse() => ProgramFolder.Run(() =>
+    {
+        string offline = Path.Combine(ProgramFolder.Folder, "stubdata", "offline");
+        File.WriteAllText(offline, "");
+        try
+        {
+            PublicVar.AppVer = Application.ProductVersion;     // as frmMain's start sets it
+            var connect = System.Threading.Tasks.Task.Run(() => PublicVar.tct.ConnToTaiFexCom());
+            Assert.True(connect.Wait(30000), "the connect never returned");
+            Assert.False(connect.Result);
+        }
+        finally { File.Delete(offline); }
+    });
+
     [Fact]
     public void WrongPasswordIsRefusedAndGivingUpEndsTheProgram()
     {
