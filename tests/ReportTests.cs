@@ -109,6 +109,24 @@ public class ReportTests
         Assert.Equal("完全刪單", Orders.Rows[0]["Status"]);
     });
 
+    // The cancel of one order takes only its row away: an order below the fifth bid stays hidden.
+    [Fact]
+    public void TheOrderSummaryKeepsAnOrderOutsideTheFiveLevelsHiddenWhenAnotherIsCancelled() => ProgramFolder.Run(() =>
+    {
+        CommodityBase cb = Open("委託彙總ToolStripMenuItem", "frmOrderSummary", out Form summary, out DataGridView grid, "S123456789");
+        BasicQuote quote = PublicVar.QM.GetQuote(cb.Symbol, "TIMEX");
+        Wait(() => quote.BidPrice != null && quote.BidPrice[4] > 0);
+        PublicVar.tct.TradeNewOrder(cb, Company, "9800011", "T01", "L", "A", cb.FallPrice, 1, "B", "ROD");
+        Wait(() => grid.RowCount == 1);
+        PublicVar.tct.TradeNewOrder(cb, Company, "9800011", "T01", "L", "A", quote.BidPrice[4], 1, "B", "ROD");
+        Wait(() => grid.RowCount == 2);
+        Assert.False(grid.Rows[0].Visible);
+
+        Click(grid, "Delete", 1);
+        Wait(() => grid.RowCount == 1);
+        Assert.False(grid.Rows[0].Visible);
+    });
+
     // 減量 asks for the lots to take off: none or more than the working lots are refused in the dialog; the rest goes to
     // TradeChangeQty.
     [Fact]
