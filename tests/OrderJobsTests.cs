@@ -157,6 +157,32 @@ public class OrderJobsTests
         Assert.Equal(("S", 4, mxf.RisePrice), ((string)Order(mxf.Symbol)["BS"], (int)Order(mxf.Symbol)["OrderQty"], (double)Order(mxf.Symbol)["OrderPrice"]));
     });
 
+    // A line's 追價口數 typed as 0 and then corrected keeps the line's side: a buy line still buys.
+    [Fact]
+    public void ALinesTypedLotsKeepItsSide() => ProgramFolder.Run(() =>
+    {
+        frmMain main = SignIn();
+        CommodityBase txf = CommodityFunction.GetCommodityBase(PublicVar.tct.tfcom, Nearest("TXF"));
+        if (File.Exists(@".\Export\BasketTrade.xml")) File.Delete(@".\Export\BasketTrade.xml");
+        var saved = new BasketTrade();
+        saved.AddBasketTrade("組一", new List<BasketTradeSet> { new BasketTradeSet { Commodity = txf, Qty = 1, Price = txf.FallPrice } });
+        saved.SaveSetting();
+
+        frmBasketTrade2 basket = Open<frmBasketTrade2>(main, "basketToolStripMenuItem");
+        Find<ComboBox>(basket, "cbGroup").SelectedItem = "組一";
+        DataGridView grid = Find<DataGridView>(basket, "dgvData");
+        grid.CurrentCell = grid["Qty", 0];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = "0";
+        grid.EditingControl.Text = "3";
+        grid.EndEdit();
+        typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(grid.Columns["Order"].Index, 0) });
+
+        Wait(() => Orders.Select("Status<>''").Length == 1);
+        Assert.Equal(("B", 3), ((string)Order(txf.Symbol)["BS"], (int)Order(txf.Symbol)["OrderQty"]));
+    });
+
     [Fact]
     public void TheSavedLayoutReopensTheBatchAndSpreadWindowsWithTheirSettings()
     {
