@@ -168,12 +168,16 @@ public class ReportTests
         Assert.Equal(Enumerable.Range(0, (int)((cb.RisePrice - cb.FallPrice) / cb.Tick) + 1).Select(i => cb.RisePrice - i * cb.Tick), ladder);
         Wait(() => (double)order["OrderPrice"] == cb.FallPrice + cb.Tick);
 
+        DialogResult onText = DialogResult.OK;
         WithDialog("frmChangePriceDialog", dialog =>
         {
             Control price = dialog.Controls.Find("txtPrice", true)[0];
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(price, new object[] { new KeyEventArgs(Keys.Return) });
+            onText = dialog.DialogResult; // Enter on its 自訂 gives no price: the dialog stays
             price.Text = (cb.RisePrice + cb.Tick).ToString();
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(price, new object[] { new KeyEventArgs(Keys.Return) });
         }, () => Click(grid, "Modify", 0));
+        Assert.Equal(DialogResult.None, onText);
         Wait(() => MainProgramTests.Messages((frmMain)list.Owner).Any(m => m.Contains("漲跌停")));
         Assert.Equal(cb.FallPrice + cb.Tick, (double)order["OrderPrice"]);
     });
