@@ -1798,8 +1798,11 @@ namespace ZalnoDor
                     if (File.Exists(Application.StartupPath + @"\EVTAVIKSetting.evtavik"))
                     {
                         //有二代檔案.evtavik
-                        StreamReader sr = new StreamReader(Application.StartupPath + @"\EVTAVIKSetting.evtavik");
-                        string accountTmp = sr.ReadToEnd();
+                        string accountTmp;
+                        using (StreamReader sr = new StreamReader(Application.StartupPath + @"\EVTAVIKSetting.evtavik"))
+                        {
+                            accountTmp = sr.ReadToEnd();
+                        }
                         // The file holds two-digit hex values separated by '-'. Line breaks are
                         // removed first, each value becomes one byte, and the bytes are read back
                         // as text with Encoding.Default.
