@@ -724,6 +724,14 @@ namespace ZalnoDor
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                foreach (BasicQuote BQ in BqLists)
+                {
+                    BQ.onQuoteEvent -= new BasicQuote.QuoteEventHandle(bq_onQuoteEvent);
+                }
+                BqLists.Clear();
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
