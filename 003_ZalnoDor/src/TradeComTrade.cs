@@ -721,6 +721,7 @@ namespace ZalnoDor
         }
         public void ConnectDispose()
         {
+            if (reConnectTimer != null) { reConnectTimer.Dispose(); reConnectTimer = null; }
             if (tfcom != null)
             {
                 tfcom.Dispose();
