@@ -122,8 +122,11 @@ public class QuoteBoardTests
         var grid = Find<DataGridView>(table, "dgvTickTable");
         ShowsLastPrice(symbol, () => grid["columnMatch", 0].Value);
         Find<ComboBox>(table, "cbDisplayRows").SelectedIndex = 4;
+        grid.Font = new System.Drawing.Font(grid.Font.FontFamily, 10.5f);   // a font size in half points is kept too
         table.Close();
-        Assert.Equal(4, Find<ComboBox>(Open<frmTickTable>(main, "分時表ToolStripMenuItem"), "cbDisplayRows").SelectedIndex);
+        table = Open<frmTickTable>(main, "分時表ToolStripMenuItem");
+        Assert.Equal(4, Find<ComboBox>(table, "cbDisplayRows").SelectedIndex);
+        Assert.Equal(10.5f, Find<DataGridView>(table, "dgvTickTable").Font.SizeInPoints);
     });
 
     // 分時表 paints each trade's size in its own trade's colour: 外盤 (at or above the ask), 內盤 (at or below the bid).
