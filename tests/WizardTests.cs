@@ -91,6 +91,20 @@ public class WizardTests
         Assert.Equal("M", Orders.Select("BS='S' and OrderNo<>'" + takeProfit["OrderNo"] + "'")[0]["OrderType"]);
     });
 
+    // Closing the wizard stops it: a 閃電下單 box that turns 觸價 on and off again then turns the program's MIT off.
+    [Fact]
+    public void AfterTheWizardIsClosedATradeBoxTurnsMITOff() => ProgramFolder.Run(() =>
+    {
+        SignIn(out frmMain main);
+        StartWizard(main, "50", "40");
+        Application.OpenForms["frmPorfitStop"].Close();
+        MainProgramTests.Item(main, "閃電下單ToolStripMenuItem1").PerformClick();
+        var mit = Find<CheckBox>(Application.OpenForms.OfType<frmTradeBox>().Last(), "chkMITT");
+        mit.Checked = true;
+        mit.Checked = false;
+        Wait(() => !MITTrade.MITEnable);
+    });
+
     // tStop fires when the market reaches the price from the side the position loses on (a buy stop at or above, a sell
     // stop at or below); tTouch the other way round. Each row fires once.
     [Fact]
