@@ -1,19 +1,19 @@
 #!/usr/bin/env bash
-# Runs the updater (002_JalriTix) against its server stand-in stubs/updater, served on 127.0.0.1.
-# Usage: scripts/run-updater.sh [app folder]   (default: the built updater, 002_JalriTix/bin/Debug/net48)
+# Runs the updater (JalriTix) against its server stand-in stubs/updater, served on 127.0.0.1.
+# Usage: scripts/run-updater.sh [app folder]   (default: the built updater, JalriTix/bin/Debug/net48)
 # Afterwards the app folder holds log/Download.log and log/Download.htm.
 set -euo pipefail
 SCRIPT="$(realpath "$0")"
-APP="$(realpath -m "${1:-$(dirname "$SCRIPT")/../002_JalriTix/bin/Debug/net48}")"
+APP="$(realpath -m "${1:-$(dirname "$SCRIPT")/../JalriTix/bin/Debug/net48}")"
 if [ -z "${DISPLAY:-}" ]; then exec xvfb-run -a "$SCRIPT" "$APP"; fi
 cd "$(dirname "$SCRIPT")/.."
 mkdir -p "$APP"
 if [ ! -f "$APP/JalriTix.exe" ]; then
-    dotnet build 002_JalriTix/JalriTix.csproj
-    [ "$APP" = "$(realpath 002_JalriTix/bin/Debug/net48)" ] || cp -r 002_JalriTix/bin/Debug/net48/. "$APP"
+    dotnet build JalriTix/JalriTix.csproj
+    [ "$APP" = "$(realpath JalriTix/bin/Debug/net48)" ] || cp -r JalriTix/bin/Debug/net48/. "$APP"
 fi
 # The main program (RunAP), if built, belongs in the same app folder: the updater starts it at the end.
-MAIN=003_ZalnoDor/bin/Debug/net48
+MAIN=ZalnoDor/bin/Debug/net48
 if [ -f "$MAIN/Lanverel_I01.exe" ] && [ ! -f "$APP/Lanverel_I01.exe" ]; then cp -rn "$MAIN/." "$APP"; fi
 
 # The served folder: the stand-in's files, plus list rows for built assemblies with their own version and size

@@ -5,7 +5,7 @@ using System.Linq;
 using ixsaFen;
 using Xunit;
 
-// The rules of the library (001_ixsaFen) that the order screens, quote boards and reports rest on, through its own code.
+// The rules of the library (ixsaFen) that the order screens, quote boards and reports rest on, through its own code.
 public class LibraryTests
 {
     // The products come from the stand-in's data file, which the programs' code reads beside the program: these bodies run in ProgramFolder.

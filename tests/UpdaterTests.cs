@@ -11,7 +11,7 @@ using System.Threading.Tasks;
 using JalriTix;
 using Xunit;
 
-// The updater (002_JalriTix) run as a user runs it (JalriTix.exe, its frmMain shown on the test's display) from a fresh
+// The updater (JalriTix) run as a user runs it (JalriTix.exe, its frmMain shown on the test's display) from a fresh
 // app folder, against an HTTP server on 127.0.0.1. It can't run inside the test host: it writes to Application.StartupPath.
 public class UpdaterTests : IDisposable
 {

@@ -1,5 +1,5 @@
 // Stand-in for a self-extracting archive (an SFX .exe), which the updater's server (stubs/updater) lists with Compress=Y.
-// The updater (002_JalriTix) downloads it into the app folder and, after all downloads, starts it with "-y"; with "-y"
+// The updater (JalriTix) downloads it into the app folder and, after all downloads, starts it with "-y"; with "-y"
 // it unpacks the files it carries (its embedded resources, the files in stubs/SelfExtract/files) into its own folder,
 // overwriting without asking. Without "-y" it unpacks nothing.
 using System;
