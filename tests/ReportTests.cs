@@ -109,6 +109,24 @@ public class ReportTests
         Assert.Equal("完全刪單", Orders.Rows[0]["Status"]);
     });
 
+    // The cancel of one order takes only its row away: an order below the fifth bid stays hidden.
+    [Fact]
+    public void TheOrderSummaryKeepsAnOrderOutsideTheFiveLevelsHiddenWhenAnotherIsCancelled() => ProgramFolder.Run(() =>
+    {
+        CommodityBase cb = Open("委託彙總ToolStripMenuItem", "frmOrderSummary", out Form summary, out DataGridView grid, "S123456789");
+        BasicQuote quote = PublicVar.QM.GetQuote(cb.Symbol, "TIMEX");
+        Wait(() => quote.BidPrice != null && quote.BidPrice[4] > 0);
+        PublicVar.tct.TradeNewOrder(cb, Company, "9800011", "T01", "L", "A", cb.FallPrice, 1, "B", "ROD");
+        Wait(() => grid.RowCount == 1);
+        PublicVar.tct.TradeNewOrder(cb, Company, "9800011", "T01", "L", "A", quote.BidPrice[4], 1, "B", "ROD");
+        Wait(() => grid.RowCount == 2);
+        Assert.False(grid.Rows[0].Visible);
+
+        Click(grid, "Delete", 1);
+        Wait(() => grid.RowCount == 1);
+        Assert.False(grid.Rows[0].Visible);
+    });
+
     // 減量 asks for the lots to take off: none or more than the working lots are refused in the dialog; the rest goes to
     // TradeChangeQty.
     [Fact]
@@ -150,12 +168,16 @@ public class ReportTests
         Assert.Equal(Enumerable.Range(0, (int)((cb.RisePrice - cb.FallPrice) / cb.Tick) + 1).Select(i => cb.RisePrice - i * cb.Tick), ladder);
         Wait(() => (double)order["OrderPrice"] == cb.FallPrice + cb.Tick);
 
+        DialogResult onText = DialogResult.OK;
         WithDialog("frmChangePriceDialog", dialog =>
         {
             Control price = dialog.Controls.Find("txtPrice", true)[0];
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(price, new object[] { new KeyEventArgs(Keys.Return) });
+            onText = dialog.DialogResult; // Enter on its 自訂 gives no price: the dialog stays
             price.Text = (cb.RisePrice + cb.Tick).ToString();
             typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(price, new object[] { new KeyEventArgs(Keys.Return) });
         }, () => Click(grid, "Modify", 0));
+        Assert.Equal(DialogResult.None, onText);
         Wait(() => MainProgramTests.Messages((frmMain)list.Owner).Any(m => m.Contains("漲跌停")));
         Assert.Equal(cb.FallPrice + cb.Tick, (double)order["OrderPrice"]);
     });
