@@ -145,7 +145,7 @@ public class QuoteBoardTests
             painted++;
             if (e.CellStyle.ForeColor != (side == null ? System.Drawing.Color.White : Find<Button>(table, side).BackColor)) wrong++;
         };
-        MainProgramTests.WaitFor(() => painted > 100);
+        MainProgramTests.WaitFor(() => painted > 100, 60);   // a trade every 1 to 3 s: 100 cells take about 30 s
         Assert.Equal(0, wrong);
     });
 
