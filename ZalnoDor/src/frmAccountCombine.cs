@@ -34,11 +34,7 @@ namespace ZalnoDor
                 }
                 if (File.Exists(Application.StartupPath + "\\EVTAVIKSetting.evtavik"))
                 {
-                    string HexString;
-                    using (StreamReader reader = new StreamReader(Application.StartupPath + "\\EVTAVIKSetting.evtavik"))
-                    {
-                        HexString = reader.ReadToEnd();
-                    }
+                    string HexString = File.ReadAllText(Application.StartupPath + "\\EVTAVIKSetting.evtavik");
                     HexString = HexString.Replace("\r\n", "");
                     string[] hexBytes = HexString.Split('-');
                     byte[] Origbyte = new byte[hexBytes.Length];

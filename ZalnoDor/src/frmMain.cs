@@ -1798,11 +1798,7 @@ namespace ZalnoDor
                     if (File.Exists(Application.StartupPath + @"\EVTAVIKSetting.evtavik"))
                     {
                         //有二代檔案.evtavik
-                        string accountTmp;
-                        using (StreamReader sr = new StreamReader(Application.StartupPath + @"\EVTAVIKSetting.evtavik"))
-                        {
-                            accountTmp = sr.ReadToEnd();
-                        }
+                        string accountTmp = File.ReadAllText(Application.StartupPath + @"\EVTAVIKSetting.evtavik");
                         // The file holds two-digit hex values separated by '-'. Line breaks are
                         // removed first, each value becomes one byte, and the bytes are read back
                         // as text with Encoding.Default.
