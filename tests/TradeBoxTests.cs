@@ -228,4 +228,17 @@ public class TradeBoxTests
         Assert.Equal(1, Orders.Rows.Count);
         Assert.Empty(Orders.Select("BS='B'"));
     });
+
+    // A removal larger than a price's working quantity (a cancel reported before its order) takes the totals down by
+    // that price's quantity only, and the late order, of the size that was missing, then changes nothing; on each side.
+    [Fact]
+    public void AnOverRemovalTakesOnlyItsPricesQuantityAndTheLateOrderMakesItUp() => ProgramFolder.Run(() =>
+    {
+        var changes = new System.Collections.Generic.List<string>();
+        WorkingOrder.onWorkingOrderQtyChange += (company, actNo, symbol, side, price, total, qty) => changes.Add(side + price + ":" + total + "/" + qty);
+        foreach (string side in new[] { "B", "S" })
+            foreach (var (price, qty) in new[] { (100.0, 1), (101.0, 2), (101.0, -5), (101.0, 3), (101.0, 4) })
+                WorkingOrder.SetWorkingOrder("F002000", "9800001", "", "TIMEX", "TXFL6", price, side, qty, "");
+        Assert.Equal(new[] { "B100:1/1", "B101:3/2", "B101:1/0", "B101:1/0", "B101:5/4", "S100:1/1", "S101:3/2", "S101:1/0", "S101:1/0", "S101:5/4" }, changes);
+    });
 }

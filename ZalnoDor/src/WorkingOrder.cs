@@ -111,10 +111,10 @@ namespace ZalnoDor
                         {
                             if ((OAoq.BuyQty + qty) >= 0)
                             {
-                                // An update whose qty equals the recorded error amount, arriving
-                                // while the level is at zero, clears the error and leaves the
-                                // counts unchanged.
-                                if (this.ErrorBuyQty != 0 && OAoq.BuyQty == 0 && qty == this.ErrorBuyQty)
+                                // An add that makes up the recorded over-removal, arriving while
+                                // the level is at zero, clears the error and leaves the counts
+                                // unchanged.
+                                if (this.ErrorBuyQty != 0 && OAoq.BuyQty == 0 && qty == -this.ErrorBuyQty)
                                 {
                                     this.ErrorBuyQty = 0;
                                     PublicVar.FillDebugLog("WorkingOrder.Calculate: ErrBQty = " + this.ErrorBuyQty + " qty = " + qty);
@@ -130,11 +130,11 @@ namespace ZalnoDor
                             else
                             {
                                 // Underflow case. With BuyQty 2 and qty -5, ErrorBuyQty becomes
-                                // -3, the level is set to 0, and TotalBuyQty drops by 3. RetVal
-                                // stays true, so callers still raise the change event.
+                                // -3, the level is set to 0, and TotalBuyQty drops by the level's
+                                // 2. RetVal stays true, so callers still raise the change event.
                                 this.ErrorBuyQty = OAoq.BuyQty + qty;//修正記錄絕對錯誤值
                                 OAoq.BuyQty = 0;
-                                this.TotalBuyQty += this.ErrorBuyQty;
+                                this.TotalBuyQty += qty - this.ErrorBuyQty;
                                 // OAoq.BuyQty has already been set to 0 here, so the log shows 0
                                 // and not the value before the update.
                                 PublicVar.FillDebugLog(string.Format("WorkingOrder.Calculate: Calculate Fail!{0}+{1}<=0", OAoq.BuyQty, qty));
@@ -146,7 +146,7 @@ namespace ZalnoDor
                         {
                             if ((OAoq.SellQty + qty) >= 0)
                             {
-                                if (this.ErrorSellQty != 0 && OAoq.SellQty == 0 && qty == this.ErrorSellQty)
+                                if (this.ErrorSellQty != 0 && OAoq.SellQty == 0 && qty == -this.ErrorSellQty)
                                 {
                                     this.ErrorSellQty = 0;
                                     PublicVar.FillDebugLog("WorkingOrder.Calculate: ErrSQty = " + this.ErrorSellQty + " qty = " + qty);
@@ -163,10 +163,10 @@ namespace ZalnoDor
                             {
                                 // Mirrors the buy underflow case. With SellQty 1 and qty -4,
                                 // ErrorSellQty becomes -3, the level is set to 0, and TotalSellQty
-                                // drops by 3.
+                                // drops by the level's 1.
                                 this.ErrorSellQty = OAoq.SellQty + qty;//修正記錄絕對錯誤值
                                 OAoq.SellQty = 0;
-                                this.TotalSellQty += this.ErrorSellQty;
+                                this.TotalSellQty += qty - this.ErrorSellQty;
                                 PublicVar.FillDebugLog(string.Format("WorkingOrder.Calculate: Calculate Fail!{0}+{1}<=0", OAoq.SellQty, qty));
                                 RetVal = true;
                             }
