@@ -229,6 +229,24 @@ public class TradeBoxTests
         Assert.Empty(Orders.Select("BS='B'"));
     });
 
+    // 群組下單 by weight: 3 lots over accounts weighted 1 and 2 send 1 on the first and 2 on the second, and the box's own
+    // quantity and account stay as they were.
+    [Fact]
+    public void AGroupOrderSendsEachAccountItsShareAndLeavesTheBoxAsItWas() => ProgramFolder.Run(() =>
+    {
+        frmTradeBox box = OpenBox(out frmMain main);
+        LanverelDataGridView ladder = Find<LanverelDataGridView>(box, "dgvTradeBox");
+        var info = (TradeBoxInfo)typeof(frmTradeBox).GetField("TradeInfo", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box);
+        PublicVar.AddGroupAccount("9800001", 1, "F0020009800001");
+        PublicVar.AddGroupAccount("9800002", 2, "F0020009800002");
+        box.TBitem.Qty = 3;
+        int row = Row(ladder, box.TBitem.ComInfo.FallPrice + 100);
+        PublicVar.SendGroupTradeOrder(ref ladder, row, ladder.Columns["BidQty"].Index, info, box.TBitem, box.TBitem.LastMatchPrice);
+        Wait(() => Orders.Select("Status = '委託成功!'").Length == 2);
+        Assert.Equal(new[] { "9800001 1", "9800002 2" }, Orders.Rows.Cast<DataRow>().Select(order => order["ActNo"] + " " + order["OrderQty"]).OrderBy(text => text));
+        Assert.Equal((3, "9800001"), (box.TBitem.Qty, box.TBitem.Actno));
+    });
+
     // A removal larger than a price's working quantity (a cancel reported before its order) takes the totals down by
     // that price's quantity only, and the late order, of the size that was missing, then changes nothing; on each side.
     [Fact]

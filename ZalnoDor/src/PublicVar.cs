@@ -567,9 +567,9 @@ namespace ZalnoDor
             for (int i = 0; i < GroupAccounts_.Count; i++)
             {
                 GroupAccount ga = GroupAccounts_[i];
-                // Every group entry is pointed at the same tradeItem, so each pass overwrites its
-                // Qty and account before sending.
-                ga.TBItem = tradeItem;
+                // Each group entry gets its own copy of tradeItem, so setting its Qty and account
+                // leaves the caller's item as it was.
+                ga.TBItem = tradeItem.Copy();
                 ga.TBItem.Qty = unitQty * ga.Qty;
                 ga.TBItem.TAccount.Parse(ga.FullAccountMsg);
                 TradeBoxFunction.TradeBoxAction(ref dgvTradeBox, rowid, colid, tradeInfo, ga.TBItem, ga.TBItem.LastMatchPrice);

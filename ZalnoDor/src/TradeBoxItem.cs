@@ -70,5 +70,16 @@ namespace ZalnoDor
             ReferencePrice = (referencePrice > 0) ? referencePrice : 0;
             return true;
         }
+
+        /// <summary>
+        /// A copy of the box's settings with an account of its own, so an order sent on another
+        /// account leaves this item as it was.
+        /// </summary>
+        public TradeBoxItem Copy()
+        {
+            TradeBoxItem item = (TradeBoxItem)MemberwiseClone();
+            item.TAccount = new LanverelAccount();
+            return item;
+        }
     }
 }
