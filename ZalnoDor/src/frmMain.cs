@@ -1325,6 +1325,13 @@ namespace ZalnoDor
             try
             { 
                 string formType = frm.Name;
+                // A minimized form reports placeholder coordinates rather than its normal bounds,
+                // so it is restored before they are read. This makes the window visible again as a
+                // side effect.
+                if (frm.WindowState == FormWindowState.Minimized)
+                {
+                    frm.WindowState = FormWindowState.Normal;
+                }
                 int Left = frm.Left;
                 int Top = frm.Top;
                 int Width = frm.Width;
@@ -1349,13 +1356,6 @@ namespace ZalnoDor
                 string[] hotCommodity = new string[3] { "", "", "" };
                 string[] hotCommodityAlias = new string[3] { "", "", "" };
                 string areaCode = AreaCodeEnum.I.ToString();
-
-                // A minimized form reports placeholder coordinates rather than its normal bounds,
-                // so it is restored first. This makes the window visible again as a side effect.
-                if (frm.WindowState == FormWindowState.Minimized)
-                {
-                    frm.WindowState = FormWindowState.Normal;
-                }
 
                 #region 內容填值
                 if (formType == "frmTradeBox")
