@@ -157,4 +157,19 @@ public class LibraryTests
         Assert.Equal((0.00000125m, 0.000000125m, 0.0000025m, 0.00004m),
             (calculator.GetTaxRate("F", "CPF"), calculator.GetTaxRate("F", "GBF"), calculator.GetTaxRate("F", "TGF"), calculator.GetTaxRate("F", "ZZF")));
     }
+
+    // A foreign spread in the dash form, product-month-month, splits into its two legs; a third part that is no month is refused.
+    [Fact]
+    public void ForeignDashSpreadsSplitIntoTheirTwoLegs() => ProgramFolder.Run(SplitForeignSpreads);
+
+    static int SplitSpread(string symbol, out string comId, out string ym1, out string ym2, out string leg1, out string leg2) =>
+        CommodityFunction.AnalysisFSymbol(Tfcom, Intelligence.MARKET_EXCHANGE.HKFE, Intelligence.MARKET_FLAG.SPLIT2, symbol,
+            out comId, out ym1, out ym2, out _, out _, out _, out _, out _, out _, out leg1, out leg2);
+
+    static void SplitForeignSpreads()
+    {
+        Assert.Equal(0, SplitSpread("HSI-2703-2706", out string comId, out string ym1, out string ym2, out string leg1, out string leg2));
+        Assert.Equal(("HSI", "202703", "202706", "HSI-2703", "HSI-2706"), (comId, ym1, ym2, leg1, leg2));
+        Assert.Equal(-1, SplitSpread("HSI-2703-X", out comId, out ym1, out ym2, out leg1, out leg2));
+    }
 }

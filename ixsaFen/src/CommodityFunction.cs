@@ -169,11 +169,10 @@ namespace ixsaFen
 						{
 							string[] str = symbol.Split('-');
 							if (str.Count() != 3) return -1;
-							// If the third part parses as a nonzero number it is taken as a strike
-							// price rather than a second month, and the symbol is rejected; a
-							// failed parse leaves zero and passes.
+							// The third part is the second month, so it must parse as a nonzero
+							// number; a failed parse leaves zero and the symbol is rejected.
 							double tmp; double.TryParse(str[2], out tmp);
-							if (tmp != 0.0) return -1;
+							if (tmp == 0.0) return -1;
 							Cmdid = str[0];
 							Symbol1 = str[0] + '-' + str[1];
 							Symbol2 = str[0] + '-' + str[2];
