@@ -172,4 +172,19 @@ public class LibraryTests
         Assert.Equal(("HSI", "202703", "202706", "HSI-2703", "HSI-2706"), (comId, ym1, ym2, leg1, leg2));
         Assert.Equal(-1, SplitSpread("HSI-2703-X", out comId, out ym1, out ym2, out leg1, out leg2));
     }
+
+    // The second leg of a time spread offers the later months of its strike; a strike with no months offers none.
+    [Fact]
+    public void ATimeSpreadsSecondLegOffersTheLaterMonthsOfItsStrike() => ProgramFolder.Run(OfferSecondLegMonths);
+
+    static void OfferSecondLegMonths()
+    {
+        var option = new clsOption("TXO", Tfcom);
+        double strike = option.GetStrikePriceList().First(price => option.GetComym(price).Count > 1);
+        string near = option.GetComym(strike).Min();
+        option.SetStrategyFeet(Function.SpreadKind.TimeSpread, strike, near, "C", "B");
+        Assert.Equal(option.GetComym(strike).Where(month => month != near).OrderBy(month => month), option.GetComym2(strike, 0).OrderBy(month => month));
+        option.SetStrategyFeet(Function.SpreadKind.TimeSpread, strike + 0.5, near, "C", "B");
+        Assert.Empty(option.GetComym2(strike + 0.5, 0));
+    }
 }

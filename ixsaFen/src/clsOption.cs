@@ -440,13 +440,13 @@ namespace ixsaFen
         /// <summary>
         /// The ktype values are: 0 keeps later months only, 2 keeps the same month, 3 keeps the
         /// same or later months. Any other value, including 1, gives an empty list. The list comes
-        /// from GetComym, so a strike with no stored months throws here.
+        /// from GetComym, so a strike with no stored months gives an empty list too.
         /// </summary>
         private List<string> FilterComym(int kind)
         {
             List<string> lstym2 = new List<string>();
             List<string> lstym = GetComymFeet2(StrikePrice);
-            lstym = GetComym(StrikePrice);
+            lstym = GetComym(StrikePrice) ?? new List<string>();
             GetAllContractMonth();
 
             if (kind == 0)//時間差-大於近月
