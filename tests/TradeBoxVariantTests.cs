@@ -33,7 +33,8 @@ public class TradeBoxVariantTests
     }
 
     // 舖單 shows the spread bar; a buy key saved there with ticks −2 and −4 and quantity 2 sends nothing while the bar's
-    // switch is off, and once it runs, a press in the box sends two limit buys of 2 at 2 and 4 ticks under the last price.
+    // switch is off, and once it runs, a press in the box sends two limit buys of 2 at 2 and 4 ticks under the last price;
+    // 清除 then drops the key, and the switch stays off.
     [Fact]
     public void VersionBSpreadBarKeySendsItsOrders() => ProgramFolder.Run(() =>
     {
@@ -60,6 +61,10 @@ public class TradeBoxVariantTests
         Pump(1);
         Assert.Equal(new[] { last - 4 * tick, last - 2 * tick }, orders.Rows.Cast<DataRow>().Select(o => (double)o["OrderPrice"]).OrderBy(p => p));
         Assert.All(orders.Rows.Cast<DataRow>(), o => Assert.Equal("B2", (string)o["BS"] + o["OrderQty"]));
+
+        Find<Button>(bar, "btnClear2").PerformClick();       // the key is gone: the switch can't start the side again
+        Find<Button>(bar, "btnSwitch2").PerformClick();
+        Assert.Equal("啟動", Find<Button>(bar, "btnSwitch2").Text);
     });
 
     /// <summary>Signs in with the VersionModel in UserDefine.xml, opens 閃電下單 and sets the near-month TXF on the box.</summary>

@@ -289,13 +289,17 @@ namespace ZalnoDor
                 // Only the caption is reset; the panel keeps its current background colour.
                 btn.Text = "啟動";
                 // rb is the Buy radio of the panel, so the flag reset follows that panel's side.
+                // The key is gone, so the side's Checked flag goes too, and its switch cannot
+                // start again until a key is saved.
                 if (rb.Checked)
                 {
                     BuyValid = false;
+                    BuyChecked = false;
                 }
                 else
                 {
                     SellValid = false;
+                    SellChecked = false;
                 }
 
 
