@@ -146,7 +146,7 @@ namespace ZalnoDor
             foreach (double strike in option.GetStrikePriceList())
             {
                 List<string> months = option.GetComym(strike);
-                if (months != null && months.Contains(cbComYM.Text))
+                if (months.Contains(cbComYM.Text))
                 {
                     string text = strike.ToString(CultureInfo.InvariantCulture);
                     cbStrikeFrom.Items.Add(text);

@@ -215,8 +215,7 @@ namespace ixsaFen
             return lstAllMonth;
         }
         /// <summary>
-        /// When the strike has no stored months, TryGetValue leaves lstYM null, so callers get null
-        /// rather than an empty list.
+        /// When the strike has no stored months, callers get an empty list.
         /// </summary>
         public List<string> GetComym(double strikeprice)
         {
@@ -228,7 +227,7 @@ namespace ixsaFen
             }
             else
             {
-                return lstYM;
+                return new List<string>();
             }
             
         }
@@ -446,7 +445,7 @@ namespace ixsaFen
         {
             List<string> lstym2 = new List<string>();
             List<string> lstym = GetComymFeet2(StrikePrice);
-            lstym = GetComym(StrikePrice) ?? new List<string>();
+            lstym = GetComym(StrikePrice);
             GetAllContractMonth();
 
             if (kind == 0)//時間差-大於近月

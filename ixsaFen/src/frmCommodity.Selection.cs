@@ -329,7 +329,7 @@ namespace ixsaFen
                     gv7List[colindex, i].Value = lstdata[i];
                     SetColumnDisplay(gv7List, colindex, 60, Color.LightYellow);
 
-                    List<string> lstcolym = _Opt.GetComym(lstdata[i]) ?? new List<string>();
+                    List<string> lstcolym = _Opt.GetComym(lstdata[i]);
                     int idx = -1;
                     int valueColIdx_front = -1;
                     int valueColIdx_after = -1;
